@@ -113,8 +113,6 @@ namespace SmartHotel
                 btnSave_Address.Enabled = false;
                 btnSave_Remark.Enabled = false;
                 btnSave_DelayTime.Enabled = false;
-                dtpShutDown.Value = DateTime.Parse("00:00:00");
-                dtpCheckPIR.Value = DateTime.Parse("00:00:00");
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -480,7 +478,7 @@ namespace SmartHotel
         /// grid. Parameters that a type does not use stay "N/A", and unknown types or subtypes keep
         /// that default.
         /// </summary>
-        private void GetAddtionalDescription(byte type_Byte, byte parameter1_Byte, byte parameter2_Byte, byte parameter3_High_Byte, byte parameter3_Low_Byte, out string type, out string parameter1, out string parameter2, out string parameter3)
+        internal void GetAddtionalDescription(byte type_Byte, byte parameter1_Byte, byte parameter2_Byte, byte parameter3_High_Byte, byte parameter3_Low_Byte, out string type, out string parameter1, out string parameter2, out string parameter3)
         {
             try
             {

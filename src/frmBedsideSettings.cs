@@ -2241,7 +2241,7 @@ namespace SmartHotel
                             tmpValue = "0(Intensity %)";
                         }
 
-                        int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out tmp);
+                        int.TryParse(tmpValue.Substring(0, tmpValue.IndexOf("(")), out tmp);
                         if (tmp == -1)
                         {
                             dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = "0";
@@ -2874,12 +2874,11 @@ namespace SmartHotel
                 {
                     (sender as ComboBox).SelectedIndex = 0;
                 }
-                // The "Reduce/Raise VOL" ID goes in the parameter 3 high byte, and the low byte is
-                // always 0.
+                // The ID goes in the low byte; the high byte is 0.
                 int index = clsVariable.Func.GetKeyFunctionID("Reduce/Raise VOL", (sender as ComboBox).Text);
                 dgvCommand.CurrentRow.Cells["colParameter3"].Value = (sender as ComboBox).Text;
-                dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = index.ToString();
-                dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = "0";
+                dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = "0";
+                dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = index.ToString();
             }
             catch (Exception ex)
             {
@@ -2897,8 +2896,8 @@ namespace SmartHotel
                 }
                 int index = clsVariable.Func.GetKeyFunctionID("Reduce/Raise VOL", (sender as ComboBox).Text);
                 dgvCommand.CurrentRow.Cells["colParameter3"].Value = (sender as ComboBox).Text;
-                dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = index.ToString();
-                dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = "0";
+                dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = "0";
+                dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = index.ToString();
             }
             catch (Exception ex)
             {

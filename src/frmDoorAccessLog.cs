@@ -263,8 +263,8 @@ namespace SmartHotel
                 byte subNetId = 0;
                 byte deviceID = 0;
 
-                sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + clsVariable.CurrentBuilding.ToString() +
-                      " AND fFloorNo = " + clsVariable.CurrentFloor.ToString() + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
+                sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + cboBuildingNo.SelectedValue.ToString() +
+                      " AND fFloorNo = " + ((DataRowView)cboRoomNo.SelectedItem)["fFloorNo"].ToString() + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
                 DataRow dr = clsVariable.Database.ExecuteDataRow(sql);
                 if (dr != null)
                 {
@@ -318,7 +318,7 @@ namespace SmartHotel
 
                 if (total > 0)
                 {
-                    // This loop only sends one request per record index, with total_H beside it.
+                    // This loop only sends one request per record index, index high byte first.
                     // Grid rows are added in DataArrival as replies come in.
                     for (int i = 1; i <= total; i++)
                     {
@@ -331,7 +331,7 @@ namespace SmartHotel
                         clsVariable.UDP.operateCode = 1026;
                         clsVariable.UDP.subnetID = subNetId;
                         clsVariable.UDP.deviceID = deviceID;
-                        clsVariable.UDP.addtional[0] = total_H;
+                        clsVariable.UDP.addtional[0] = (byte)(i >> 8);
                         clsVariable.UDP.addtional[1] = (byte)i;
                         clsVariable.Socket.Send();
                         clsVariable.Func.Delay(300);
@@ -383,8 +383,8 @@ namespace SmartHotel
                     byte subNetId = 0;
                     byte deviceID = 0;
 
-                    sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + clsVariable.CurrentBuilding.ToString() +
-                          " AND fFloorNo = " + clsVariable.CurrentFloor.ToString() + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
+                    sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + cboBuildingNo.SelectedValue.ToString() +
+                          " AND fFloorNo = " + ((DataRowView)cboRoomNo.SelectedItem)["fFloorNo"].ToString() + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
                     DataRow dr = clsVariable.Database.ExecuteDataRow(sql);
                     if (dr != null)
                     {

@@ -1101,7 +1101,7 @@ namespace SmartHotel
                     cboFrom_Room.Focus();
                     return;
                 }
-                btnSave_Building.Enabled = true;
+                btnSave_Room.Enabled = true;
                 // New rows go just before the new-row placeholder, which stays last.
                 RowCount = dgvRoom.Rows.Count - 1;
                 for (Int32 i = Convert.ToInt32(cboFrom_Room.Text); i <= Convert.ToInt32(cboTo_Room.Text); i++)

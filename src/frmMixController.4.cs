@@ -23,7 +23,7 @@ namespace SmartHotel
                 clsVariable.UDP.lengthOfAddtional = 0;
                 // This request carries no payload, so both the payload and its length are cleared.
                 // Otherwise the previous packet's bytes would go out again.
-                clsVariable.UDP.operateCode = 0xF011;   //61521
+                clsVariable.UDP.operateCode = 0xF051;   //61521
                 // Byte.Parse throws on empty, non-numeric or over-255 text, and the catch below
                 // turns that into a message box.
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
@@ -40,7 +40,7 @@ namespace SmartHotel
                     //Go To Scene No.
                     clsVariable.UDP.addtional = null;
                     clsVariable.UDP.lengthOfAddtional = 0;
-                    clsVariable.UDP.operateCode = 0xF015;   //61525
+                    clsVariable.UDP.operateCode = 0xF055;   //61525
                     clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                     clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
                     clsVariable.Socket.Send();
@@ -79,7 +79,7 @@ namespace SmartHotel
                 // The payload is one byte holding the combo's SelectedIndex. Index 0 and index 1
                 // are the only values the switch below handles.
                 clsVariable.UDP.lengthOfAddtional = 1;
-                clsVariable.UDP.operateCode = 0xF013;   //61523
+                clsVariable.UDP.operateCode = 0xF053;   //61523
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
                 clsVariable.UDP.addtional[0] = (byte)cboResumeMode.SelectedIndex;
@@ -103,7 +103,7 @@ namespace SmartHotel
                         clsVariable.UDP.lengthOfAddtional = 1;
                         // Byte.Parse limits the scene number to 0–255. Anything else throws before
                         // the send, and the success message is skipped.
-                        clsVariable.UDP.operateCode = 0xF017;   //61527
+                        clsVariable.UDP.operateCode = 0xF057;   //61527
                         clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                         clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
                         clsVariable.UDP.addtional[0] = Byte.Parse(txtSceneNo.Text);

@@ -412,9 +412,9 @@ namespace SmartHotel
                             // callback, when set, is then told the new subnet and device.
                             clsVariable.UDP.subnetID = byte.Parse(Packet.Owner.txtSubnetID.Text);
                             clsVariable.UDP.deviceID = byte.Parse(Packet.Owner.txtDeviceID.Text);
-                            if (Packet.Owner.modifyDeviceInfo != null)
+                            if (Packet.Owner.ModifyDeviceInfo != null)
                             {
-                                Packet.Owner.modifyDeviceInfo(clsVariable.UDP.subnetID, clsVariable.UDP.deviceID, 5020, 1);
+                                Packet.Owner.ModifyDeviceInfo(clsVariable.UDP.subnetID, clsVariable.UDP.deviceID, 5020, 1);
                             }
 
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// Forms created in parallel crash libgdiplus.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SmartHotel.Tests
+{
+    /// <summary>
+    /// While alive, answers every message box the forms show and records its text; forms whose
+    /// type is named are recorded and closed as they open (for ShowDialog).
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        private readonly string[] close;
+        private readonly Timer timer = new Timer();
+
+        public Dialogs(params string[] close)
+        {
+            this.close = close;
+            timer.Interval = 50;
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        private void Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                string type = form.GetType().Name;
+                if (type == "MessageBoxForm")
+                {
+                    Texts.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form).ToString());
+                    form.Close();
+                }
+                else if (close.Contains(type))
+                {
+                    Texts.Add(type);
+                    form.Close();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    public static class Ui
+    {
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Control form, string button)
+        {
+            Find<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Keeps the message loop running, so replies and timers are handled.
+        /// </summary>
+        public static void Wait(int milliseconds)
+        {
+            clsVariable.Func.Delay(milliseconds);
+        }
+    }
+}
