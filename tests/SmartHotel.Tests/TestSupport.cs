@@ -72,4 +72,23 @@ namespace SmartHotel.Tests
             clsVariable.Func.Delay(milliseconds);
         }
     }
+
+    /// <summary>
+    /// The room devices stand-in, in-process on 127.0.0.255:6000.
+    /// </summary>
+    public sealed class DeviceStandIn : IDisposable
+    {
+        private readonly global::Devices.Server server;
+
+        public DeviceStandIn(string recordsFile = null)
+        {
+            server = new global::Devices.Server("127.0.0.255", recordsFile);
+            server.Start();
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+        }
+    }
 }
