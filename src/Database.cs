@@ -35,10 +35,19 @@ namespace SmartHotel
             using (command.Connection)
             using (DbDataReader reader = command.ExecuteReader())
             {
-                DataSet ds = new DataSet();
-                ds.EnforceConstraints = false;
-                DataTable dt = ds.Tables.Add();
-                dt.Load(reader);
+                // Filled by hand: DataTable.Load would take the table's key from the reader and
+                // merge rows that repeat it.
+                DataTable dt = new DataTable();
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    dt.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
+                }
+                object[] row = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    reader.GetValues(row);
+                    dt.Rows.Add(row);
+                }
                 return dt;
             }
         }
