@@ -93,7 +93,10 @@ namespace SmartHotel
         /// </summary>
         private void DrawRooms()
         {
-            this.pnlMap.Controls.Clear();
+            while (this.pnlMap.Controls.Count > 0)
+            {
+                this.pnlMap.Controls[0].Dispose();
+            }
             this.room = null;
             this.lblRoom.Text = "Room:";
             DataTable dt = clsVariable.Database.ExecuteDataTable("SELECT * FROM Room WHERE fBuildingNo = @p0 AND fFloorNo = @p1 ORDER BY fRoomNo",

@@ -48,8 +48,8 @@ namespace SmartHotel
         {
             bool flag = true;
             string ipAddress = string.Empty;
-            // btnSave carries DialogResult.Cancel from the designer, so resetting it here keeps
-            // the dialog open after a save or a failed check.
+            // btnSave carries no DialogResult, so the dialog stays open after a save or a failed
+            // check (Mono closes a modal dialog once a clicked button sets one, even if reset here).
             this.DialogResult = DialogResult.None;
 
             try
@@ -267,7 +267,6 @@ namespace SmartHotel
             this.lblIP2 = new Label();
             this.grpConnection.SuspendLayout();
             base.SuspendLayout();
-            this.btnSave.DialogResult = DialogResult.Cancel;
             this.btnSave.Enabled = false;
             this.btnSave.Font = new System.Drawing.Font("Arial", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSave.Location = new System.Drawing.Point(105, 0x66);
