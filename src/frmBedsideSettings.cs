@@ -481,6 +481,9 @@ namespace SmartHotel
             try
             {
                 clsVariable.Socket.DataArrival += new clsSocket.DataArrivalEventHandler(this.DataArrival);
+                // Under Mono the form's binding context is otherwise made on the first edit of a
+                // Type cell, and making it ends that edit; made here, it is there before any edit.
+                this.BindingContext = new BindingContext();
                 // The lists are filled before any row is copied, so the Type column already holds
                 // its descriptions when the loaded Type text is put into its cells.
                 InitComboBox();

@@ -62,6 +62,9 @@ namespace SmartHotel
                 clsVariable.Socket.DataArrival += new clsSocket.DataArrivalEventHandler(DataArrival);
 
                 InitBuildingNo();
+                // Under Mono nothing raises SelectedIndexChanged once ValueMember is set, so the
+                // first building's rooms are loaded here.
+                InitRoomNo();
                 dtpFrom.Value = DateTime.Now;
                 dtpTo.Value = DateTime.Now;
             }

@@ -1,0 +1,266 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SmartHotel.Tests
+{
+    /// <summary>
+    /// The bedside panel form and its command settings dialog, against the devices stand-in.
+    /// Panels at 61/71 to 66/76; building 207.
+    /// </summary>
+    public class BedsideTests
+    {
+        public BedsideTests()
+        {
+            clsVariable.dtKeyFunction = clsVariable.Database.ExecuteDataTable("SELECT fType, fID, fDescription FROM KeyFunction ORDER BY fType, fID");
+        }
+
+        private static frmBedside Open(byte subnetID, byte deviceID)
+        {
+            clsVariable.UDP.subnetID = subnetID;
+            clsVariable.UDP.deviceID = deviceID;
+            frmBedside frm = new frmBedside("T", 1);
+            frm.Show();
+            return frm;
+        }
+
+        private static void Type(Form form, string box, string text)
+        {
+            Ui.Find<TextBox>(form, box).Text = text;
+        }
+
+        private static string Text(Form form, string box)
+        {
+            return Ui.Find<TextBox>(form, box).Text;
+        }
+
+        private static void Raise(Control control, string method, object args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new[] { args });
+        }
+
+        /// <summary>
+        /// A click on a grid cell: it becomes the current cell, then the grid reports the click.
+        /// </summary>
+        private static void ClickCell(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
+        }
+
+        /// <summary>
+        /// The picker the dialog lays over the clicked cell: chooses its item.
+        /// </summary>
+        private static void Pick(DataGridView grid, string item)
+        {
+            ComboBox picker = grid.Controls.OfType<ComboBox>().Single(c => c.Visible && !(c is IDataGridViewEditingControl));
+            picker.SelectedIndex = picker.Items.IndexOf(item);
+        }
+
+        private static void PickType(DataGridView grid, int row, string type)
+        {
+            ClickCell(grid, row, "colType");
+            grid.BeginEdit(true);
+            ComboBox editor = (ComboBox)grid.EditingControl;
+            editor.SelectedIndex = editor.Items.IndexOf(type);
+            grid.EndEdit();
+        }
+
+        /// <summary>
+        /// The settings dialog is modal: runs edit on it once open shows it, then closes it.
+        /// Hands back what edit threw, or that the dialog never showed.
+        /// </summary>
+        private static Exception InSettingsDialog(Action open, Action<Form> edit)
+        {
+            Exception failure = new Exception("The settings dialog did not open.");
+            using (Timer driver = new Timer())
+            {
+                driver.Interval = 50;
+                driver.Tick += (sender, e) =>
+                {
+                    Form settings = Application.OpenForms.OfType<frmBedsideSettings>().FirstOrDefault(f => f.Visible);
+                    if (settings != null)
+                    {
+                        driver.Stop();
+                        try
+                        {
+                            edit(settings);
+                            failure = null;
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = ex;
+                        }
+                        settings.Close();
+                    }
+                };
+                driver.Start();
+                open();
+            }
+            return failure;
+        }
+
+        private static string[] Texts(DataGridViewRow row, string suffix)
+        {
+            return new[] { "Type", "Parameter1", "Parameter2", "Parameter3" }.Select(c => row.Cells["col" + c + suffix].Value.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void RemarkAndLinkAddressesAreWrittenAndReadBack()
+        {
+            using (new DeviceStandIn())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                using (frmBedside frm = Open(61, 71))
+                {
+                    Assert.Equal("53.48.00.00.00.00.3D.47", Text(frm, "txtMAC"));
+                    Assert.Equal("Bedside Panel", Text(frm, "txtModel"));
+                    Assert.Equal("LIGHTS", Ui.Find<TabControl>(frm, "tcBedside").TabPages["tpService"].Text);
+                    Type(frm, "txtRemark", "Left bed");
+                    Ui.Click(frm, "btnSave_Remark");
+                    Type(frm, "txtSubnetID_Service", "3");
+                    Type(frm, "txtDeviceID_Service", "40");
+                    Ui.Click(frm, "btnSave_Service");
+                    Type(frm, "txtSubnetID_Climate", "4");
+                    Type(frm, "txtDeviceID_Climate", "50");
+                    Ui.Click(frm, "btnSave_Climate");
+                    Ui.Wait(200);
+                }
+                using (frmBedside frm = Open(61, 71))
+                {
+                    Assert.Equal(new[] { "Left bed", "3", "40", "4", "50" },
+                        new[] { "txtRemark", "txtSubnetID_Service", "txtDeviceID_Service", "txtSubnetID_Climate", "txtDeviceID_Climate" }.Select(box => Text(frm, box)));
+                }
+                Assert.Equal(new[] { "Successfully!", "Successfully!", "Successfully!" }, dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void CommandRowsWrittenInTheSettingsDialogReadBackWithTheSameTexts()
+        {
+            using (new DeviceStandIn())
+            using (Dialogs dialogs = new Dialogs())
+            using (frmBedside frm = Open(62, 72))
+            {
+                TabControl tabs = Ui.Find<TabControl>(frm, "tcBedside");
+                tabs.SelectedTab = tabs.TabPages["tpLight"];
+                Type(frm, "txtCommand_To_Light", "3");
+                // Mode 2 ("Read") reads commands 1 to 3 at once.
+                Ui.Find<RadioButton>(frm, "rdoRead").PerformClick();
+                DataGridView grid = Ui.Find<DataGridView>(frm, "dgvCommand_Light");
+                Assert.Equal(3, grid.Rows.Count);
+
+                string[][] edited = null;
+                Exception failure = InSettingsDialog(() => Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0)), settings =>
+                {
+                    DataGridView rows = Ui.Find<DataGridView>(settings, "dgvCommand");
+                    PickType(rows, 0, "Switch ON/OFF");
+                    ClickCell(rows, 0, "colParameter1");
+                    rows.BeginEdit(true);
+                    rows.EditingControl.Text = "4";
+                    rows.EndEdit();
+                    ClickCell(rows, 0, "colParameter2");
+                    Pick(rows, "On");
+
+                    // Backlight Step Time keeps its value when its function is picked again (S5).
+                    PickType(rows, 1, "Panel Control");
+                    ClickCell(rows, 1, "colParameter1");
+                    Pick(rows, "Backlight Step Time");
+                    ClickCell(rows, 1, "colParameter2");
+                    rows.Controls.OfType<NumericUpDown>().Single(c => c.Visible).Value = 40;
+                    ClickCell(rows, 1, "colParameter1");
+
+                    // Treble's reduce/raise choice travels in parameter 3's low byte (S6).
+                    PickType(rows, 2, "Zone-Audio 2");
+                    ClickCell(rows, 2, "colParameter1");
+                    Pick(rows, "Volume Control");
+                    ClickCell(rows, 2, "colParameter2");
+                    Pick(rows, "Treble");
+                    ClickCell(rows, 2, "colParameter3");
+                    Pick(rows, "Raise VOL");
+                    ClickCell(rows, 2, "colSubnetID");
+
+                    edited = rows.Rows.Cast<DataGridViewRow>().Select(row => Texts(row, "")).ToArray();
+                    Ui.Click(settings, "btnSave");
+                });
+                Assert.Null(failure);
+                Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
+                Assert.Equal(new[] { "Switch ON/OFF", "4(Switch no.)", "On(Switch Status)", "N/A" }, edited[0]);
+                Assert.Equal(new[] { "Panel Control", "Backlight Step Time", "40(Intensity %)", "N/A" }, edited[1]);
+                Assert.Equal(new[] { "Zone-Audio 2", "Volume Control", "Treble", "Raise VOL" }, edited[2]);
+                Ui.Click(frm, "btnRead_Light");
+                Assert.Equal(edited, grid.Rows.Cast<DataGridViewRow>().Select(row => Texts(row, "_Light")).ToArray());
+
+                // Mode 1 was not written.
+                Ui.Find<RadioButton>(frm, "rdoAllOnOff").PerformClick();
+                Assert.Equal(new[] { "Private Light", "N/A", "N/A", "N/A" }, Texts(grid.Rows[0], "_Light"));
+            }
+        }
+
+        [Fact]
+        public void MainWindowOpensBedsideTwoOfTheRoomAtTheAddressItAccepted()
+        {
+            if (clsVariable.Database.ExecuteString("SELECT fDescription FROM Room WHERE fBuildingNo = 207") == "")
+            {
+                clsVariable.Database.ExecuteNonQuery("INSERT INTO Building VALUES (@p0, 207, 'Bedside wing')", Guid.NewGuid().ToString().ToUpper());
+                clsVariable.Database.ExecuteNonQuery("INSERT INTO Floor VALUES (@p0, 207, 1, 'First')", Guid.NewGuid().ToString().ToUpper());
+                clsVariable.Database.ExecuteNonQuery("INSERT INTO Room VALUES (@p0, 207, 1, 1, '207-1')", Guid.NewGuid().ToString().ToUpper());
+            }
+            using (new DeviceStandIn())
+            using (Dialogs dialogs = new Dialogs())
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                ComboBox building = Ui.Find<ComboBox>(main, "cboBuilding");
+                building.SelectedValue = 207;
+                Raise(building, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Raise(main.Controls.Find("207-1", true)[0], "OnClick", EventArgs.Empty);
+                ToolStripItemCollection devices = ((ToolStripMenuItem)Ui.Find<MenuStrip>(main, "mnuMain").Items["mnuDevice"]).DropDownItems;
+
+                clsVariable.UDP.subnetID = 64;
+                clsVariable.UDP.deviceID = 74;
+                devices["mnuBedside2"].PerformClick();
+                using (frmBedside frm = Application.OpenForms.OfType<frmBedside>().Last())
+                {
+                    Assert.Equal("Hotel Bedside - Bedside2", frm.Text);
+                    Type(frm, "txtSubnetID", "65");
+                    Type(frm, "txtDeviceID", "75");
+                    Ui.Click(frm, "btnSave_Address");
+                    Ui.Wait(200);
+                }
+                clsVariable.UDP.subnetID = 1;
+                clsVariable.UDP.deviceID = 1;
+                devices["mnuBedside2"].PerformClick();
+                using (frmBedside frm = Application.OpenForms.OfType<frmBedside>().Last())
+                {
+                    Assert.Equal(new[] { "65", "75", "53.48.00.00.00.00.40.4A" }, new[] { "txtSubnetID", "txtDeviceID", "txtMAC" }.Select(box => Text(frm, box)));
+                }
+                Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void EmptyLinkAddressIsRefusedAndNumbersAreKeptInRange()
+        {
+            using (new DeviceStandIn())
+            using (Dialogs dialogs = new Dialogs())
+            using (frmBedside frm = Open(66, 76))
+            {
+                Type(frm, "txtDeviceID_Service", "");
+                Ui.Click(frm, "btnSave_Service");
+                Type(frm, "txtSubnetID_Climate", "");
+                Ui.Click(frm, "btnSave_Climate");
+                Ui.Wait(200);
+                Assert.Equal(new[] { "Subnet ID or Device ID can not be null!", "Subnet ID or Device ID can not be null!" }, dialogs.Texts);
+
+                Type(frm, "txtSubnetID", "0");
+                Type(frm, "txtDeviceID", "255");
+                Type(frm, "txtSubnetID_Service", "300");
+                Type(frm, "txtCommand_To_Light", "21");
+                Assert.Equal(new[] { "1", "254", "255", "20" }, new[] { "txtSubnetID", "txtDeviceID", "txtSubnetID_Service", "txtCommand_To_Light" }.Select(box => Text(frm, box)));
+            }
+        }
+    }
+}
