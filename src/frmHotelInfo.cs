@@ -372,9 +372,8 @@ namespace SmartHotel
         {
             try
             {
-                // The editing control sits inside the grid's editing panel, so its grandparent is
-                // the grid.
-                DataGridView dgv = (sender as DataGridViewComboBoxEditingControl).Parent.Parent as DataGridView;
+                // The editing control knows its grid (under Mono it is not inside an editing panel).
+                DataGridView dgv = (sender as DataGridViewComboBoxEditingControl).EditingControlDataGridView;
                 Int32 row = dgv.CurrentRow.Index;
                 foreach (DataGridViewColumn col in dgv.Columns)
                 {
