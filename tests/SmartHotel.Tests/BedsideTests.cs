@@ -36,20 +36,6 @@ namespace SmartHotel.Tests
             return Ui.Find<TextBox>(form, box).Text;
         }
 
-        private static void Raise(Control control, string method, object args)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new[] { args });
-        }
-
-        /// <summary>
-        /// A click on a grid cell: it becomes the current cell, then the grid reports the click.
-        /// </summary>
-        private static void ClickCell(DataGridView grid, int row, string column)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
-        }
-
         /// <summary>
         /// The picker the dialog lays over the clicked cell: chooses its item.
         /// </summary>
@@ -61,7 +47,7 @@ namespace SmartHotel.Tests
 
         private static void PickType(DataGridView grid, int row, string type)
         {
-            ClickCell(grid, row, "colType");
+            Ui.ClickCell(grid, row, "colType");
             grid.BeginEdit(true);
             ComboBox editor = (ComboBox)grid.EditingControl;
             editor.SelectedIndex = editor.Items.IndexOf(type);
@@ -153,34 +139,34 @@ namespace SmartHotel.Tests
                 Assert.Equal(3, grid.Rows.Count);
 
                 string[][] edited = null;
-                Exception failure = InSettingsDialog(() => Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0)), settings =>
+                Exception failure = InSettingsDialog(() => Ui.Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0)), settings =>
                 {
                     DataGridView rows = Ui.Find<DataGridView>(settings, "dgvCommand");
                     PickType(rows, 0, "Switch ON/OFF");
-                    ClickCell(rows, 0, "colParameter1");
+                    Ui.ClickCell(rows, 0, "colParameter1");
                     rows.BeginEdit(true);
                     rows.EditingControl.Text = "4";
                     rows.EndEdit();
-                    ClickCell(rows, 0, "colParameter2");
+                    Ui.ClickCell(rows, 0, "colParameter2");
                     Pick(rows, "On");
 
                     // Backlight Step Time keeps its value when its function is picked again (S5).
                     PickType(rows, 1, "Panel Control");
-                    ClickCell(rows, 1, "colParameter1");
+                    Ui.ClickCell(rows, 1, "colParameter1");
                     Pick(rows, "Backlight Step Time");
-                    ClickCell(rows, 1, "colParameter2");
+                    Ui.ClickCell(rows, 1, "colParameter2");
                     rows.Controls.OfType<NumericUpDown>().Single(c => c.Visible).Value = 40;
-                    ClickCell(rows, 1, "colParameter1");
+                    Ui.ClickCell(rows, 1, "colParameter1");
 
                     // Treble's reduce/raise choice travels in parameter 3's low byte (S6).
                     PickType(rows, 2, "Zone-Audio 2");
-                    ClickCell(rows, 2, "colParameter1");
+                    Ui.ClickCell(rows, 2, "colParameter1");
                     Pick(rows, "Volume Control");
-                    ClickCell(rows, 2, "colParameter2");
+                    Ui.ClickCell(rows, 2, "colParameter2");
                     Pick(rows, "Treble");
-                    ClickCell(rows, 2, "colParameter3");
+                    Ui.ClickCell(rows, 2, "colParameter3");
                     Pick(rows, "Raise VOL");
-                    ClickCell(rows, 2, "colSubnetID");
+                    Ui.ClickCell(rows, 2, "colSubnetID");
 
                     edited = rows.Rows.Cast<DataGridViewRow>().Select(row => Texts(row, "")).ToArray();
                     Ui.Click(settings, "btnSave");
@@ -215,8 +201,8 @@ namespace SmartHotel.Tests
                 main.Show();
                 ComboBox building = Ui.Find<ComboBox>(main, "cboBuilding");
                 building.SelectedValue = 207;
-                Raise(building, "OnSelectionChangeCommitted", EventArgs.Empty);
-                Raise(main.Controls.Find("207-1", true)[0], "OnClick", EventArgs.Empty);
+                Ui.Raise(building, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Ui.Raise(main.Controls.Find("207-1", true)[0], "OnClick", EventArgs.Empty);
                 ToolStripItemCollection devices = ((ToolStripMenuItem)Ui.Find<MenuStrip>(main, "mnuMain").Items["mnuDevice"]).DropDownItems;
 
                 clsVariable.UDP.subnetID = 64;

@@ -34,11 +34,6 @@ namespace SmartHotel.Tests
             tc.SelectedTab = tc.TabPages.Cast<TabPage>().First(p => p.Name == page);
         }
 
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-        }
-
         /// <summary>
         /// Runs act on the dialog of type T once it is shown (ShowDialog blocks the caller); a
         /// failure closes the dialog and is thrown from Dispose.
@@ -201,7 +196,7 @@ namespace SmartHotel.Tests
                     DataGridView grid = Ui.Find<DataGridView>(dlg, "dgvMood");
                     grid.Rows[0].Cells["colMood"].Value = "Welcome";
                     grid.Rows[1].Cells["colMood"].Value = "Sleep";
-                    Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["colDefault"].Index, 1));
+                    Ui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["colDefault"].Index, 1));
                     Ui.Click(dlg, "btnSave");
                 }))
                 {
@@ -227,7 +222,7 @@ namespace SmartHotel.Tests
                 }))
                 {
                     dgvMood.CurrentCell = dgvMood.Rows[0].Cells["colMood"];
-                    Raise(dgvCommand, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
+                    Ui.Raise(dgvCommand, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 30, 0));
                 }
                 dgvCommand.Rows.Clear();
                 Ui.Click(frm, "btnRead_Command");

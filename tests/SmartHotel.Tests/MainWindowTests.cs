@@ -44,12 +44,7 @@ namespace SmartHotel.Tests
         private static void Choose(ComboBox combo, string column, int value)
         {
             combo.SelectedIndex = combo.Items.Cast<DataRowView>().ToList().FindIndex(r => r[column].ToString() == value.ToString());
-            Raise(combo, "OnSelectionChangeCommitted");
-        }
-
-        private static void Raise(Control control, string method)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            Ui.Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
 
         private static List<Control> Tiles(frmMain main)
@@ -59,7 +54,7 @@ namespace SmartHotel.Tests
 
         private static void SelectRoom(frmMain main, string room)
         {
-            Raise(Tiles(main).First(t => t.Controls[0].Text == room), "OnClick");
+            Ui.Raise(Tiles(main).First(t => t.Controls[0].Text == room), "OnClick", EventArgs.Empty);
         }
 
         /// <summary>
@@ -91,9 +86,9 @@ namespace SmartHotel.Tests
                 Assert.Equal(new[] { 301, 1 }, new[] { clsVariable.CurrentBuilding, clsVariable.CurrentFloor });
                 Assert.Equal(new[] { "M3011", "M3012", "M3013" }, Tiles(main).Select(t => t.Controls[0].Text));
                 Assert.All(Tiles(main), t => Assert.True(t.Visible && t.Width > 0 && t.Controls[0].Visible));
-                Raise(Tiles(main)[1], "OnClick");
+                Ui.Raise(Tiles(main)[1], "OnClick", EventArgs.Empty);
                 Assert.Equal("Room: M3012", Ui.Find<Label>(main, "lblRoom").Text);
-                Raise(Tiles(main)[2].Controls[0], "OnClick");
+                Ui.Raise(Tiles(main)[2].Controls[0], "OnClick", EventArgs.Empty);
                 Assert.Equal("Room: M3013", Ui.Find<Label>(main, "lblRoom").Text);
 
                 Choose(main, 301, 2);

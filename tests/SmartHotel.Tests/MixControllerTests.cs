@@ -30,9 +30,7 @@ namespace SmartHotel.Tests
         /// </summary>
         private static T ClickCell<T>(DataGridView grid, int row, string column) where T : Control
         {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+            Ui.ClickCell(grid, row, column);
             return grid.Controls.OfType<T>().First(c => c.Visible);
         }
 

@@ -65,6 +65,23 @@ namespace SmartHotel.Tests
         }
 
         /// <summary>
+        /// Raises a control's protected On... method, as a user's action would.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// A click on a grid cell: it becomes the current cell, then the grid reports the click.
+        /// </summary>
+        public static void ClickCell(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
+        }
+
+        /// <summary>
         /// Keeps the message loop running, so replies and timers are handled.
         /// </summary>
         public static void Wait(int milliseconds)
