@@ -21,15 +21,28 @@ namespace SmartHotel
             this.InitializeComponent();
         }
 
+        /// <summary>
+        /// A key stored as six comma-separated values from 0 to 255.
+        /// </summary>
+        private static byte[] Key(string text)
+        {
+            string[] pwd = text.Split(',');
+            byte[] key = new byte[6];
+            for (int i = 0; i < 6; i++)
+            {
+                key[i] = Convert.ToByte(pwd[i]);
+            }
+            return key;
+        }
+
         private void btnModify_Click(object sender, EventArgs e)
         {
             string sql = string.Empty;
             string cardNumber = string.Empty;
             string newPwdText = string.Empty;
-            string[] pwd;
             byte[] serialNo;
-            byte[] oldPwd = new byte[6];
-            byte[] newPwd = new byte[6];
+            byte[] oldPwd;
+            byte[] newPwd;
 
             try
             {
@@ -43,19 +56,11 @@ namespace SmartHotel
 
                 // Both keys are six comma-separated values from 0 to 255, e.g. "255,255,255,255,255,255".
                 sql = "SELECT fCardPwd FROM CardInfo WHERE fCardNumber = @p0";
-                pwd = clsVariable.Database.ExecuteString(sql, cardNumber).Split(',');
-                for (int i = 0; i < 6; i++)
-                {
-                    oldPwd[i] = Convert.ToByte(pwd[i]);
-                }
+                oldPwd = Key(clsVariable.Database.ExecuteString(sql, cardNumber));
 
                 sql = "SELECT fNewPwd FROM HotelPwd";
                 newPwdText = clsVariable.Database.ExecuteString(sql);
-                pwd = newPwdText.Split(',');
-                for (int i = 0; i < 6; i++)
-                {
-                    newPwd[i] = Convert.ToByte(pwd[i]);
-                }
+                newPwd = Key(newPwdText);
 
                 for (int sector = 0; sector < 16; sector++)
                 {
