@@ -247,6 +247,9 @@ namespace SmartHotel
                     cboFloorNo.DataSource = dt;
                     cboFloorNo.ValueMember = "fFloorNo";
                     cboFloorNo.DisplayMember = "fDescription";
+                    // Under Mono nothing raises SelectedIndexChanged once ValueMember is set, so the
+                    // first floor's rooms and prefix are loaded here.
+                    cboFloorNo_SelectedIndexChanged(cboFloorNo, EventArgs.Empty);
                 }
                 else
                 {

@@ -191,6 +191,33 @@ namespace SmartHotel.Tests
         }
 
         [Fact]
+        public void RoomSettingsOpensOnTheFirstFloorsSavedRoomsAndAddsNoDuplicate()
+        {
+            // Building 11 is listed first; its first floor, 11, holds rooms 1101 and 1102.
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO Building VALUES (NEWID(), 11, 'Tower 11')");
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO FloorDefinition VALUES (NEWID(), 11, 'Level 11')");
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO Floor VALUES (NEWID(), 11, 11, 'Level 11')");
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO Room VALUES (NEWID(), 11, 11, 1, '1101')");
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO Room VALUES (NEWID(), 11, 11, 2, '1102')");
+            using (Dialogs dialogs = new Dialogs())
+            using (frmHotelInfo frm = new frmHotelInfo())
+            {
+                frm.Show();
+                Ui.Find<TabControl>(frm, "tbcHotel").SelectedIndex = 3;
+                Assert.Equal(new[] { "1101", "1102" }, Ui.Find<DataGridView>(frm, "dgvRoom").Rows.Cast<DataGridViewRow>()
+                    .Where(r => !r.IsNewRow).Select(r => r.Cells["colDescription_Room"].Value.ToString()));
+                Assert.Equal("11", Ui.Find<TextBox>(frm, "txtPerfix_Room").Text);
+                Ui.Find<ComboBox>(frm, "cboTo_Room").Text = "3";
+                Ui.Click(frm, "btnCreate_Room");
+                Ui.Click(frm, "btnSave_Room");
+
+                Assert.Equal(new[] { "Successfully save!" }, dialogs.Texts);
+                Assert.Equal(new[] { "1101", "1102", "1103" }, clsVariable.Database.ExecuteDataTable(
+                    "SELECT fDescription FROM Room WHERE fBuildingNo = 11 ORDER BY fRoomNo").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+            }
+        }
+
+        [Fact]
         public void CheckinRekeysABlankCardOnceAndWritesHeaderAndRooms()
         {
             HotelWithTwoRooms();
