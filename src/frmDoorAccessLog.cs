@@ -266,8 +266,9 @@ namespace SmartHotel
                 byte subNetId = 0;
                 byte deviceID = 0;
 
+                // With no room of the list chosen there is no floor (-1), so no row is found.
                 sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + cboBuildingNo.SelectedValue.ToString() +
-                      " AND fFloorNo = " + ((DataRowView)cboRoomNo.SelectedItem)["fFloorNo"].ToString() + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
+                      " AND fFloorNo = " + ((cboRoomNo.SelectedItem as DataRowView)?["fFloorNo"] ?? -1) + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
                 DataRow dr = clsVariable.Database.ExecuteDataRow(sql);
                 if (dr != null)
                 {
@@ -386,8 +387,9 @@ namespace SmartHotel
                     byte subNetId = 0;
                     byte deviceID = 0;
 
+                    // With no room of the list chosen there is no floor (-1), so no row is found.
                     sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + cboBuildingNo.SelectedValue.ToString() +
-                          " AND fFloorNo = " + ((DataRowView)cboRoomNo.SelectedItem)["fFloorNo"].ToString() + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
+                          " AND fFloorNo = " + ((cboRoomNo.SelectedItem as DataRowView)?["fFloorNo"] ?? -1) + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
                     DataRow dr = clsVariable.Database.ExecuteDataRow(sql);
                     if (dr != null)
                     {

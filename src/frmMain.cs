@@ -130,7 +130,7 @@ namespace SmartHotel
         }
 
         /// <summary>
-        /// Points clsVariable.UDP at the address stored for the selected room's device, if any.
+        /// Points clsVariable.UDP at the address stored for the selected room's device, else at 0/0.
         /// </summary>
         private bool SelectDevice(ushort deviceType, int bedsideNo)
         {
@@ -141,11 +141,8 @@ namespace SmartHotel
             }
             DataRow dr = clsVariable.Database.ExecuteDataRow("SELECT fSubnetID, fDeviceID" + ROOM_DEVICE,
                 this.room["fBuildingNo"], this.room["fFloorNo"], this.room["fDescription"], deviceType, bedsideNo);
-            if (dr != null)
-            {
-                clsVariable.UDP.subnetID = Convert.ToByte(dr["fSubnetID"]);
-                clsVariable.UDP.deviceID = Convert.ToByte(dr["fDeviceID"]);
-            }
+            clsVariable.UDP.subnetID = dr == null ? (byte)0 : Convert.ToByte(dr["fSubnetID"]);
+            clsVariable.UDP.deviceID = dr == null ? (byte)0 : Convert.ToByte(dr["fDeviceID"]);
             return true;
         }
 
@@ -172,9 +169,12 @@ namespace SmartHotel
             DataRow room = this.room;
             if (SelectDevice(5000, 1))
             {
+                // One device form at a time, as a dialog (the forms share clsVariable.UDP and take
+                // every reply); disposed, a closed one takes no more replies.
                 frmDoorBell frm = new frmDoorBell(room["fDescription"].ToString());
                 frm.ModifyDeviceInfo += (subnetID, deviceID, deviceType, bedsideNo) => SaveDevice(room, subnetID, deviceID, deviceType, bedsideNo);
-                frm.Show();
+                frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -185,7 +185,8 @@ namespace SmartHotel
             {
                 frmMixController frm = new frmMixController(room["fDescription"].ToString());
                 frm.ModifyDeviceInfo += (subnetID, deviceID, deviceType, bedsideNo) => SaveDevice(room, subnetID, deviceID, deviceType, bedsideNo);
-                frm.Show();
+                frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -197,7 +198,8 @@ namespace SmartHotel
             {
                 frmBedside frm = new frmBedside(room["fDescription"].ToString(), no);
                 frm.ModifyDeviceInfo += (subnetID, deviceID, deviceType, bedsideNo) => SaveDevice(room, subnetID, deviceID, deviceType, bedsideNo);
-                frm.Show();
+                frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -208,7 +210,8 @@ namespace SmartHotel
             {
                 frmAUXPower frm = new frmAUXPower(room["fDescription"].ToString());
                 frm.ModifyDeviceInfo += (subnetID, deviceID, deviceType, bedsideNo) => SaveDevice(room, subnetID, deviceID, deviceType, bedsideNo);
-                frm.Show();
+                frm.ShowDialog();
+                frm.Dispose();
             }
         }
 

@@ -205,23 +205,27 @@ namespace SmartHotel.Tests
                 Ui.Raise(main.Controls.Find("207-1", true)[0], "OnClick", EventArgs.Empty);
                 ToolStripItemCollection devices = ((ToolStripMenuItem)Ui.Find<MenuStrip>(main, "mnuMain").Items["mnuDevice"]).DropDownItems;
 
-                clsVariable.UDP.subnetID = 64;
-                clsVariable.UDP.deviceID = 74;
-                devices["mnuBedside2"].PerformClick();
-                using (frmBedside frm = Application.OpenForms.OfType<frmBedside>().Last())
+                using (new OnDialog<frmBedside>(frm =>
                 {
                     Assert.Equal("Hotel Bedside - Bedside2", frm.Text);
                     Type(frm, "txtSubnetID", "65");
                     Type(frm, "txtDeviceID", "75");
                     Ui.Click(frm, "btnSave_Address");
                     Ui.Wait(200);
+                    frm.Close();
+                }))
+                {
+                    devices["mnuBedside2"].PerformClick();
                 }
                 clsVariable.UDP.subnetID = 1;
                 clsVariable.UDP.deviceID = 1;
-                devices["mnuBedside2"].PerformClick();
-                using (frmBedside frm = Application.OpenForms.OfType<frmBedside>().Last())
+                using (new OnDialog<frmBedside>(frm =>
                 {
-                    Assert.Equal(new[] { "65", "75", "53.48.00.00.00.00.40.4A" }, new[] { "txtSubnetID", "txtDeviceID", "txtMAC" }.Select(box => Text(frm, box)));
+                    Assert.Equal(new[] { "65", "75", "53.48.00.00.00.00.01.01" }, new[] { "txtSubnetID", "txtDeviceID", "txtMAC" }.Select(box => Text(frm, box)));
+                    frm.Close();
+                }))
+                {
+                    devices["mnuBedside2"].PerformClick();
                 }
                 Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
             }

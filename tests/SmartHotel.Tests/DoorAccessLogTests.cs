@@ -114,7 +114,7 @@ namespace SmartHotel.Tests
         }
 
         [Fact]
-        public void StartAfterEndAndRoomWithoutDoorBellAreRefused()
+        public void StartAfterEndAndRoomWithoutDoorBellOrNoRoomAreRefused()
         {
             using (Dialogs dialogs = new Dialogs())
             {
@@ -125,8 +125,12 @@ namespace SmartHotel.Tests
                 using (frmDoorAccessLog frm = Open("DAL101", new DateTime(2024, 3, 5), new DateTime(2024, 3, 6)))
                 {
                     Ui.Click(frm, "btnSearch");
+                    // No room of the list chosen.
+                    Ui.Find<ComboBox>(frm, "cboRoomNo").SelectedIndex = -1;
+                    Ui.Click(frm, "btnSearch");
                 }
-                Assert.Equal(new[] { "Start date can not greater than the end date!", "Can not find the Door Bell device in the room!" }, dialogs.Texts);
+                Assert.Equal(new[] { "Start date can not greater than the end date!", "Can not find the Door Bell device in the room!",
+                    "Can not find the Door Bell device in the room!" }, dialogs.Texts);
             }
         }
     }

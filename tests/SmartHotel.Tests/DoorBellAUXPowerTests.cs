@@ -34,49 +34,6 @@ namespace SmartHotel.Tests
             tc.SelectedTab = tc.TabPages.Cast<TabPage>().First(p => p.Name == page);
         }
 
-        /// <summary>
-        /// Runs act on the dialog of type T once it is shown (ShowDialog blocks the caller); a
-        /// failure closes the dialog and is thrown from Dispose.
-        /// </summary>
-        private sealed class OnDialog<T> : IDisposable where T : Form
-        {
-            private readonly Timer timer = new Timer();
-            private Exception error;
-
-            public OnDialog(Action<T> act)
-            {
-                timer.Interval = 50;
-                timer.Tick += (s, e) =>
-                {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (form == null)
-                    {
-                        return;
-                    }
-                    timer.Stop();
-                    try
-                    {
-                        act(form);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                        form.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                if (error != null)
-                {
-                    throw new Exception("dialog: " + error.Message, error);
-                }
-            }
-        }
-
         [Fact]
         public void DoorBellSettingsAreWrittenAndReadBack()
         {

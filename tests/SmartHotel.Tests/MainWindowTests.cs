@@ -58,13 +58,17 @@ namespace SmartHotel.Tests
         }
 
         /// <summary>
-        /// Clicks a menu item; returns the form of type T it opened, or null.
+        /// Clicks a menu item; act gets the dialog of type T it opens, and closes it. Returns whether
+        /// one opened.
         /// </summary>
-        private static T Menu<T>(frmMain main, string item) where T : Form
+        private static bool Menu<T>(frmMain main, string item, Action<T> act) where T : Form
         {
             ToolStripMenuItem device = (ToolStripMenuItem)main.MainMenuStrip.Items["mnuDevice"];
-            (main.MainMenuStrip.Items[item] ?? device.DropDownItems[item]).PerformClick();
-            return Application.OpenForms.OfType<T>().LastOrDefault();
+            using (OnDialog<T> dialog = new OnDialog<T>(act))
+            {
+                (main.MainMenuStrip.Items[item] ?? device.DropDownItems[item]).PerformClick();
+                return dialog.Shown;
+            }
         }
 
         private static string[] Address(Form device)
@@ -78,7 +82,6 @@ namespace SmartHotel.Tests
         {
             AddRooms(301, 1, "M3011", "M3012", "M3013");
             AddRooms(301, 2, Enumerable.Range(1, clsVariable.CONST_MAX_ROOM_COUNT + 1).Select(i => "M3020" + i).ToArray());
-            using (Dialogs dialogs = new Dialogs("frmHotelInfo"))
             using (frmMain main = new frmMain())
             {
                 main.Show();
@@ -97,10 +100,9 @@ namespace SmartHotel.Tests
 
                 // Rooms defined while Hotel Info is open show once it closes.
                 AddRooms(304, 1, "M3041");
-                Menu<Form>(main, "mnuHotelInfo");
+                Assert.True(Menu<frmHotelInfo>(main, "mnuHotelInfo", frm => frm.Close()));
                 Choose(main, 304, 1);
                 Assert.Equal(new[] { "M3041" }, Tiles(main).Select(t => t.Controls[0].Text));
-                Assert.Contains("frmHotelInfo", dialogs.Texts);
             }
         }
 
@@ -115,25 +117,31 @@ namespace SmartHotel.Tests
                 main.Show();
                 Choose(main, 302, 1);
                 SelectRoom(main, "M3021");
+                // A room with no stored address starts on 0/0 (shown as 1/1), not on the last one used.
                 clsVariable.UDP.subnetID = 32;
                 clsVariable.UDP.deviceID = 1;
-                frmDoorBell bell = Menu<frmDoorBell>(main, "mnuDoorBell");
-                Ui.Wait(200);
-                Assert.Equal("53.48.00.00.00.00.20.01", Ui.Find<TextBox>(bell, "txtMAC").Text);
-                Ui.Find<TextBox>(bell, "txtSubnetID").Text = "33";
-                Ui.Find<TextBox>(bell, "txtDeviceID").Text = "7";
-                Ui.Click(bell, "btnSave_Address");
-                Ui.Wait(300);
-                bell.Close();
+                Assert.True(Menu<frmDoorBell>(main, "mnuDoorBell", bell =>
+                {
+                    Ui.Wait(200);
+                    Assert.Equal(new[] { "1", "1", "1/1" }, Address(bell));
+                    Assert.Equal("53.48.00.00.00.00.01.01", Ui.Find<TextBox>(bell, "txtMAC").Text);
+                    Ui.Find<TextBox>(bell, "txtSubnetID").Text = "33";
+                    Ui.Find<TextBox>(bell, "txtDeviceID").Text = "7";
+                    Ui.Click(bell, "btnSave_Address");
+                    Ui.Wait(300);
+                    bell.Close();
+                }));
                 Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
 
                 clsVariable.UDP.subnetID = 1;
                 clsVariable.UDP.deviceID = 1;
-                bell = Menu<frmDoorBell>(main, "mnuDoorBell");
-                Assert.Equal(new[] { "33", "7", "33/7" }, Address(bell));
-                Ui.Wait(200);
-                Assert.Equal("53.48.00.00.00.00.20.01", Ui.Find<TextBox>(bell, "txtMAC").Text);
-                bell.Close();
+                Assert.True(Menu<frmDoorBell>(main, "mnuDoorBell", bell =>
+                {
+                    Assert.Equal(new[] { "33", "7", "33/7" }, Address(bell));
+                    Ui.Wait(200);
+                    Assert.Equal("53.48.00.00.00.00.01.01", Ui.Find<TextBox>(bell, "txtMAC").Text);
+                    bell.Close();
+                }));
             }
         }
 
@@ -152,7 +160,7 @@ namespace SmartHotel.Tests
             {
                 main.Show();
                 Choose(main, 303, 1);
-                Assert.Null(Menu<frmBedside>(main, "mnuBedside1"));
+                Assert.False(Menu<frmBedside>(main, "mnuBedside1", frm => frm.Close()));
                 Assert.Equal(new[] { "Please select a room first!" }, dialogs.Texts);
 
                 SelectRoom(main, "M3031");
@@ -160,10 +168,12 @@ namespace SmartHotel.Tests
                 Type[] forms = { typeof(frmDoorBell), typeof(frmMixController), typeof(frmBedside), typeof(frmBedside), typeof(frmAUXPower) };
                 for (int i = 0; i < items.Length; i++)
                 {
-                    Form device = Menu<Form>(main, items[i]);
-                    Assert.IsType(forms[i], device);
-                    Assert.Equal(new[] { "34", (i + 1).ToString(), "34/" + (i + 1) }, Address(device));
-                    device.Close();
+                    Assert.True(Menu<Form>(main, items[i], device =>
+                    {
+                        Assert.IsType(forms[i], device);
+                        Assert.Equal(new[] { "34", (i + 1).ToString(), "34/" + (i + 1) }, Address(device));
+                        device.Close();
+                    }));
                 }
             }
         }

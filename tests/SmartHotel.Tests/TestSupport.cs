@@ -91,6 +91,52 @@ namespace SmartHotel.Tests
     }
 
     /// <summary>
+    /// Runs act on the dialog of type T once it is shown (ShowDialog blocks the caller); a
+    /// failure closes the dialog and is thrown from Dispose.
+    /// </summary>
+    public sealed class OnDialog<T> : IDisposable where T : Form
+    {
+        private readonly Timer timer = new Timer();
+        private Exception error;
+
+        public bool Shown { get; private set; }
+
+        public OnDialog(Action<T> act)
+        {
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (form == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                Shown = true;
+                try
+                {
+                    act(form);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            if (error != null)
+            {
+                throw new Exception("dialog: " + error.Message, error);
+            }
+        }
+    }
+
+    /// <summary>
     /// The room devices stand-in, in-process on 127.0.0.255:6000.
     /// </summary>
     public sealed class DeviceStandIn : IDisposable
