@@ -17,6 +17,11 @@ namespace SmartHotel
         private string sql = string.Empty;
         private byte total_H = 0;
         private byte total_L = 0;
+        // The building, room and range of the last search, which the grid's records belong to.
+        private string searchBuilding = string.Empty;
+        private string searchRoom = string.Empty;
+        private DateTime searchFrom;
+        private DateTime searchTo;
 
         private GroupBox groupBox1;
         private GroupBox groupBox2;
@@ -114,6 +119,11 @@ namespace SmartHotel
                     cboRoomNo.DataSource = dtRoom;
                     cboRoomNo.ValueMember = "fRoomNo";
                     cboRoomNo.DisplayMember = "fDescription";
+                }
+                else
+                {
+                    // A building with no rooms lists none.
+                    cboRoomNo.DataSource = null;
                 }
             }
             catch (Exception ex)
@@ -284,6 +294,10 @@ namespace SmartHotel
                     return;
                 }
 
+                searchBuilding = cboBuildingNo.Text;
+                searchRoom = cboRoomNo.Text;
+                searchFrom = dtpFrom.Value;
+                searchTo = dtpTo.Value;
                 dgvDoorAccess.Rows.Clear();
                 prgDoorAccess.Value = 0;
                 prgDoorAccess.Visible = true;
@@ -346,6 +360,12 @@ namespace SmartHotel
             }
             catch (Exception ex)
             {
+                // A failure after the form grew undoes it as the end of the loop does.
+                if (prgDoorAccess.Visible)
+                {
+                    prgDoorAccess.Visible = false;
+                    this.Height -= 20;
+                }
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -381,7 +401,8 @@ namespace SmartHotel
                 if (MessageBox.Show("Do you want to delete the time range of records?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // The current grid rows are saved silently before the range is erased on the
-                    // lock, so what was read stays in the database.
+                    // lock, so what was read stays in the database. A failed save throws to the
+                    // catch below, and nothing is erased.
                     SaveToDB(false);
 
                     byte subNetId = 0;
@@ -448,10 +469,10 @@ namespace SmartHotel
                     return;
                 }
 
-                string building = EscapeSql(cboBuildingNo.Text);
-                string room = EscapeSql(cboRoomNo.Text);
-                string checkInDate = dtpFrom.Value.ToShortDateString();
-                string checkOutDate = dtpTo.Value.ToShortDateString();
+                string building = EscapeSql(searchBuilding);
+                string room = EscapeSql(searchRoom);
+                string checkInDate = searchFrom.ToShortDateString();
+                string checkOutDate = searchTo.ToShortDateString();
                 string staff = EscapeSql(clsVariable.CurrentLogin.userID);
 
                 string cardNo, cardType, cardHolder, openDoorDate;
@@ -486,8 +507,16 @@ namespace SmartHotel
             }
             catch (Exception ex)
             {
+                if (!showMsg)
+                    throw;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void frmDoorAccessLog_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // A closed log takes no more replies from the shared socket.
+            clsVariable.Socket.DataArrival -= new clsSocket.DataArrivalEventHandler(DataArrival);
         }
 
         protected override void Dispose(bool disposing)
@@ -757,6 +786,7 @@ namespace SmartHotel
             this.Name = "frmDoorAccessLog";
             this.Text = "Door Access Log";
             this.Load += new EventHandler(this.frmDoorAccessLog_Load);
+            this.FormClosed += new FormClosedEventHandler(this.frmDoorAccessLog_FormClosed);
             this.groupBox1.ResumeLayout(false);
             ((ISupportInitialize)(this.dgvDoorAccess)).EndInit();
             this.groupBox2.ResumeLayout(false);

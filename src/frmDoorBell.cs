@@ -224,6 +224,8 @@ namespace SmartHotel
 
         protected override void Dispose(bool disposing)
         {
+            // A disposed form takes no more replies from the shared socket.
+            clsVariable.Socket.DataArrival -= new clsSocket.DataArrivalEventHandler(this.DataArrival);
             if (disposing && this.components != null)
             {
                 this.components.Dispose();

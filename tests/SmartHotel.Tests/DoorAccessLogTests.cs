@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -51,13 +52,13 @@ namespace SmartHotel.Tests
         }
 
         /// <summary>
-        /// Searches Mar 5-6, 2024 in DAL201 with a lock holding the guest's two swipes, an unknown
-        /// card's swipe and a swipe on Mar 7.
+        /// Searches Mar 5-6, 2024 in DAL201 with a lock holding the given records, by default the
+        /// guest's two swipes, an unknown card's swipe and a swipe on Mar 7.
         /// </summary>
-        private static void Search(Action<frmDoorAccessLog> then)
+        private static void Search(Action<frmDoorAccessLog> then, params string[] lines)
         {
             string records = Path.GetTempFileName();
-            File.WriteAllLines(records, new[] { "1,51525354,2024-03-05 09:07", "2,E1E2E3E4,2024-03-06 07:15", "1,51525354,2024-03-06 18:42", "1,51525354,2024-03-07 08:00" });
+            File.WriteAllLines(records, lines.Length > 0 ? lines : new[] { "1,51525354,2024-03-05 09:07", "2,E1E2E3E4,2024-03-06 07:15", "1,51525354,2024-03-06 18:42", "1,51525354,2024-03-07 08:00" });
             try
             {
                 using (new DeviceStandIn(records))
@@ -110,6 +111,44 @@ namespace SmartHotel.Tests
                 Assert.Equal(new[] { "51525354 Dora Guest 2024-03-05 09:07", "E1E2E3E4 Unknow 2024-03-06 07:15", "51525354 Dora Guest 2024-03-06 18:42" },
                     dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(new[] { "Successfully!", "Successfully!" }, dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void SearchReadsMoreThan255Records()
+        {
+            DateTime day = new DateTime(2024, 3, 5);
+            string[] times = Enumerable.Range(0, 256).Select(i => day.AddMinutes(i).ToString("yyyy-MM-dd HH:mm")).ToArray();
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Search(frm => Assert.Equal(times.Select(t => DateTime.Parse(t).ToString("MMM dd, yyyy HH:mm", CultureInfo.InvariantCulture)),
+                    Ui.Find<DataGridView>(frm, "dgvDoorAccess").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colDate"].Value)),
+                    times.Select(t => "2,E1E2E3E4," + t).ToArray());
+                Assert.Empty(dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void DeleteErasesNothingOnTheLockWhenSavingFails()
+        {
+            clsVariable.Database.ExecuteNonQuery("ALTER TABLE DoorAccessLog RENAME TO DoorAccessLogOff");
+            try
+            {
+                using (Timer yes = new Timer { Interval = 50, Enabled = true })
+                {
+                    // Answers Yes to the delete question and closes the other boxes.
+                    yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                    Search(frm =>
+                    {
+                        Ui.Click(frm, "btnDelete");
+                        Ui.Click(frm, "btnSearch");
+                        Assert.Equal(3, Ui.Find<DataGridView>(frm, "dgvDoorAccess").Rows.Count);
+                    });
+                }
+            }
+            finally
+            {
+                clsVariable.Database.ExecuteNonQuery("ALTER TABLE DoorAccessLogOff RENAME TO DoorAccessLog");
             }
         }
 
