@@ -94,9 +94,9 @@ public class IcCardReader
             {
                 foreach (byte Data in SerialNo)
                 {
-                    // Radix 16 gives no leading zero, so bytes 0x0A,0xFF,0x01,0x2B become "AFF12B"
-                    // (six characters, not eight); different serials can yield the same text.
-                    DataString += Convert.ToString(Data, 16).ToUpper();
+                    // Two hex digits a byte, so bytes 0x0A,0xFF,0x01,0x2B become "0AFF012B" and
+                    // different serials never yield the same text.
+                    DataString += Data.ToString("X2");
                 }
             }
 
@@ -119,7 +119,7 @@ public class IcCardReader
             // Passing null throws here, and the catch shows a message box and returns "".
             foreach (byte Data in byt)
             {
-                DataString += Convert.ToString(Data, 16).ToUpper();
+                DataString += Data.ToString("X2");
             }
 
             return DataString;

@@ -80,6 +80,9 @@ namespace SmartHotel
                     // screen.
                     Application.Run(new frmCode());
                 }
+                // The name stays taken only while this mutex is open, so it is kept alive until
+                // the program ends.
+                GC.KeepAlive(softwareLock);
             }
             else
             {

@@ -35,8 +35,11 @@ namespace SmartHotel
         static FillGradientStyle fillGradientStyle = FillGradientStyle.BackwardDiagonal;
         static Color fillColor = Color.White;
         static Color fillGradientColor = Color.Black;
-        static float fontSize = 9;
-        static Color fontColor = Color.Black;
+        /// <summary>
+        /// The caption font size is truncated to a whole number: 8 at 768 pixels high, 10 at 1024.
+        /// </summary>
+        static float fontSize = (int)(8 * quotiety_Height);
+        static Color fontColor = Color.White;
 
 
         public static int X
@@ -133,9 +136,8 @@ namespace SmartHotel
                 lb.Location = new System.Drawing.Point(x, y + (int)(60 * quotiety_Height));
                 lb.Size = new Size(width, (int)(20 * Quotiety_Height));
                 lb.Name = name;
-                // The font size is truncated to a whole number: 8 at 768 pixels high, 10 at 1024.
-                lb.Font = new Font("Arial", ((int)(8 * Quotiety_Height)));
-                lb.ForeColor = Color.White;
+                lb.Font = new Font("Arial", fontSize);
+                lb.ForeColor = fontColor;
                 lb.TextAlign = ContentAlignment.MiddleCenter;
                 lb.Visible = true;
 

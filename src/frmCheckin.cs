@@ -256,6 +256,11 @@ namespace SmartHotel
                     cboRoom.ValueMember = "fFloorNo";
                     cboRoom.DisplayMember = "fDescription";
                 }
+                else
+                {
+                    // As in InitRoom: a building with no floors leaves the list empty.
+                    cboRoom.DataSource = null;
+                }
 
             }
             catch (Exception ex)
@@ -397,18 +402,18 @@ namespace SmartHotel
             try
             {
                 #region 删除选定行
-                //rowIndex行number与Count不等，说明删除的为已经录入信息的其他行，需要进行一下操作来保证正确性：
-                //将Count-1索引中保存的数据信息复制到该移除行中，从而保证信息无误
-                if ((rowIndex + 1) != roomCount)//未选择的最后一行
+                // The grid closes the gap when a row is removed, so every later entry moves down
+                // one place to stay at the index of its row.
+                for (int i = rowIndex; i + 1 < roomCount; i++)
                 {
-                    clsVariable.Rooms[rowIndex].buildingNo = clsVariable.Rooms[roomCount - 1].buildingNo;
-                    clsVariable.Rooms[rowIndex].floorNo = clsVariable.Rooms[roomCount - 1].floorNo;
-                    clsVariable.Rooms[rowIndex].roomNo = clsVariable.Rooms[roomCount - 1].roomNo;
-                    clsVariable.Rooms[rowIndex].year = clsVariable.Rooms[roomCount - 1].year;
-                    clsVariable.Rooms[rowIndex].month = clsVariable.Rooms[roomCount - 1].month;
-                    clsVariable.Rooms[rowIndex].day = clsVariable.Rooms[roomCount - 1].day;
-                    clsVariable.Rooms[rowIndex].hour = clsVariable.Rooms[roomCount - 1].hour;
-                    clsVariable.Rooms[rowIndex].minute = clsVariable.Rooms[roomCount - 1].minute;
+                    clsVariable.Rooms[i].buildingNo = clsVariable.Rooms[i + 1].buildingNo;
+                    clsVariable.Rooms[i].floorNo = clsVariable.Rooms[i + 1].floorNo;
+                    clsVariable.Rooms[i].roomNo = clsVariable.Rooms[i + 1].roomNo;
+                    clsVariable.Rooms[i].year = clsVariable.Rooms[i + 1].year;
+                    clsVariable.Rooms[i].month = clsVariable.Rooms[i + 1].month;
+                    clsVariable.Rooms[i].day = clsVariable.Rooms[i + 1].day;
+                    clsVariable.Rooms[i].hour = clsVariable.Rooms[i + 1].hour;
+                    clsVariable.Rooms[i].minute = clsVariable.Rooms[i + 1].minute;
                 }
                 #endregion
 
@@ -496,6 +501,11 @@ namespace SmartHotel
                         break;
                     case 2://某楼栋下的某楼层
                         building = cboBuilding.Text;
+                        if (cboRoom.Text == "")
+                        {
+                            MessageBox.Show("Please choose a floor and try again!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
                         floorNo = Convert.ToByte(cboRoom.SelectedValue);
                         room = cboRoom.Text;
 

@@ -13,7 +13,8 @@ namespace SmartHotel
         private string sql = string.Empty;
         /// <summary>
         /// Removals confirmed in any of the four grids are appended here as DELETE statements. They
-        /// run on the next save that reaches its delete step, which then empties this field.
+        /// run on the next save that reaches its delete step, which then empties this field. A grid
+        /// reloaded after the save prompt, with no save, empties it too.
         /// </summary>
         private string sqlDelete = string.Empty;
 
@@ -940,10 +941,11 @@ namespace SmartHotel
                                 SaveBuildingInfo();
                             }
                             // The grid is reloaded whether or not the user chose to save, so
-                            // answering No discards the unsaved edits.
+                            // answering No discards the unsaved edits and queued removals.
                             sql = "SELECT * FROM Building ORDER BY fBuildingNo";
                             InitDataGridView(sql, dgvBuilding);
                             btnSave_Building.Enabled = false;
+                            sqlDelete = "";
                         }
                         break;
                     case 1:
@@ -956,6 +958,7 @@ namespace SmartHotel
                             sql = "SELECT * FROM FloorDefinition ORDER BY fFloorNo";
                             InitDataGridView(sql, dgvFloor_Definition);
                             btnSave_Floor.Enabled = false;
+                            sqlDelete = "";
                         }
                         break;
                     case 2:
@@ -971,6 +974,7 @@ namespace SmartHotel
                                 InitDataGridView(sql, dgvFloor);
                             }
                             btnSave_Floors.Enabled = false;
+                            sqlDelete = "";
                         }
                         break;
                     case 3:
@@ -986,6 +990,7 @@ namespace SmartHotel
                                 InitDataGridView(sql, dgvRoom);
                             }
                             btnSave_Room.Enabled = false;
+                            sqlDelete = "";
                         }
                         break;
                 }
@@ -1116,7 +1121,7 @@ namespace SmartHotel
                     {
                         if (row.IsNewRow)
                             continue;
-                        if (row.Cells["colRoomNo"].Value.ToString() == sValue)
+                        if (Convert.ToString(row.Cells["colRoomNo"].Value) == sValue)
                         {
                             bExistValue = true;
                             break;
@@ -1200,13 +1205,14 @@ namespace SmartHotel
                         SaveRoomInfo();
                     }
                     // As on a tab change, the grid is reloaded either way, so answering No
-                    // discards the edits.
+                    // discards the edits and queued removals.
                     if (cboBuildingNo_Room.SelectedValue != null && cboFloorNo.SelectedValue != null)
                     {
                         sql = "SELECT fGUID, fRoomNo, fDescription FROM Room WHERE fBuildingNo = " + FormatInt(cboBuildingNo_Room.SelectedValue) + " AND fFloorNo = " + FormatInt(cboFloorNo.SelectedValue) + " ORDER BY fBuildingNo, fFloorNo, fRoomNo";
                         InitDataGridView(sql, dgvRoom);
                     }
                     btnSave_Room.Enabled = false;
+                    sqlDelete = "";
                 }
             }
             catch (Exception ex)

@@ -8,8 +8,8 @@ using Xunit;
 namespace SmartHotel.Tests
 {
     /// <summary>
-    /// Building/Floor/Room Management, Check In and the card encoder stand-in. Buildings 61-63, floor
-    /// 62 and the cards C1C4E1-C1C4E4 are this class's own.
+    /// Building/Floor/Room Management, Check In and the card encoder stand-in. Buildings 61-64, floor
+    /// 62 and the cards C10C4E01-C10C4E04 are this class's own.
     /// </summary>
     public class HotelInfoCheckinTests
     {
@@ -97,7 +97,7 @@ namespace SmartHotel.Tests
         /// </summary>
         private static string PutBlankCard(byte last)
         {
-            string number = "C1C4E" + last;
+            string number = "C10C4E0" + last;
             clsVariable.Database.ExecuteNonQuery("DELETE FROM CardInfo WHERE fCardNumber = @p0", number);
             clsVariable.Database.ExecuteNonQuery("DELETE FROM Log WHERE fCardNumber = @p0", number);
             string path = Path.Combine(Path.GetTempPath(), "smarthotel-card-" + last + ".bin");
@@ -123,10 +123,10 @@ namespace SmartHotel.Tests
         }
 
         /// <summary>
-        /// Building 61 with rooms 1 ("6101") and 2 ("6102") on floor 1; the admin logged in as
-        /// frmLogin does.
+        /// Building 61 with rooms 1 ("6101"), 2 ("6102") and 3 ("6103") on floor 1; the admin logged
+        /// in as frmLogin does.
         /// </summary>
-        private static void HotelWithTwoRooms()
+        private static void HotelWithThreeRooms()
         {
             clsVariable.CurrentLogin.userID = "admin";
             clsVariable.CurrentLogin.userShortID = "AD";
@@ -136,6 +136,7 @@ namespace SmartHotel.Tests
                 clsVariable.Database.ExecuteNonQuery("INSERT INTO Floor VALUES (NEWID(), 61, 1, 'F1')");
                 clsVariable.Database.ExecuteNonQuery("INSERT INTO Room VALUES (NEWID(), 61, 1, 1, '6101')");
                 clsVariable.Database.ExecuteNonQuery("INSERT INTO Room VALUES (NEWID(), 61, 1, 2, '6102')");
+                clsVariable.Database.ExecuteNonQuery("INSERT INTO Room VALUES (NEWID(), 61, 1, 3, '6103')");
             }
         }
 
@@ -159,34 +160,46 @@ namespace SmartHotel.Tests
         [Fact]
         public void HotelInfoSavesABuildingItsFloorAndARoom()
         {
-            using (Dialogs dialogs = new Dialogs())
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO Building VALUES (NEWID(), 64, 'Tower 64')");
             using (frmHotelInfo frm = new frmHotelInfo())
             {
                 frm.Show();
-                TabControl tabs = Ui.Find<TabControl>(frm, "tbcHotel");
-                AddRow(frm, "dgvBuilding", "btnSave_Building", "colBuildingNo", "62", "colDescription_Building", "Tower 62");
-                tabs.SelectedIndex = 1;
-                AddRow(frm, "dgvFloor_Definition", "btnSave_Floor", "colFloorNo_Definition", "62", "colDescription_Floor_Definition", "Level 62");
-                tabs.SelectedIndex = 2;
-                Ui.Find<ComboBox>(frm, "cboBuildingNo_Floor").SelectedValue = 62;
-                AddRow(frm, "dgvFloor", "btnSave_Floors", "colFloorName", "Level 62");
-                tabs.SelectedIndex = 3;
-                Ui.Find<ComboBox>(frm, "cboBuildingNo_Room").SelectedValue = 62;
-                Ui.Find<TextBox>(frm, "txtPerfix_Room").Text = "62";
-                Ui.Find<ComboBox>(frm, "cboFrom_Room").Text = "7";
-                Ui.Find<ComboBox>(frm, "cboTo_Room").Text = "7";
-                Ui.Click(frm, "btnCreate_Room");
-                Ui.Click(frm, "btnSave_Room");
-                // Adding rooms marked only the Room tab changed: leaving the Building tab asks nothing.
-                tabs.SelectedIndex = 0;
-                tabs.SelectedIndex = 1;
+                DataGridView buildings = Ui.Find<DataGridView>(frm, "dgvBuilding");
+                // Tower 64 removed, then No to saving on leaving the tab: later saves keep it.
+                using (new OnDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick()))
+                {
+                    Ui.ClickCell(buildings, buildings.Rows.Cast<DataGridViewRow>().First(r => "64".Equals(r.Cells["colBuildingNo"].Value)).Index, "colOperate_Building");
+                }
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    TabControl tabs = Ui.Find<TabControl>(frm, "tbcHotel");
+                    tabs.SelectedIndex = 1;
+                    tabs.SelectedIndex = 0;
+                    AddRow(frm, "dgvBuilding", "btnSave_Building", "colBuildingNo", "62", "colDescription_Building", "Tower 62");
+                    tabs.SelectedIndex = 1;
+                    AddRow(frm, "dgvFloor_Definition", "btnSave_Floor", "colFloorNo_Definition", "62", "colDescription_Floor_Definition", "Level 62");
+                    tabs.SelectedIndex = 2;
+                    Ui.Find<ComboBox>(frm, "cboBuildingNo_Floor").SelectedValue = 62;
+                    AddRow(frm, "dgvFloor", "btnSave_Floors", "colFloorName", "Level 62");
+                    tabs.SelectedIndex = 3;
+                    Ui.Find<ComboBox>(frm, "cboBuildingNo_Room").SelectedValue = 62;
+                    Ui.Find<TextBox>(frm, "txtPerfix_Room").Text = "62";
+                    Ui.Find<ComboBox>(frm, "cboFrom_Room").Text = "7";
+                    Ui.Find<ComboBox>(frm, "cboTo_Room").Text = "7";
+                    Ui.Click(frm, "btnCreate_Room");
+                    Ui.Click(frm, "btnSave_Room");
+                    // Adding rooms marked only the Room tab changed: leaving the Building tab asks nothing.
+                    tabs.SelectedIndex = 0;
+                    tabs.SelectedIndex = 1;
 
-                Assert.Equal(Enumerable.Repeat("Successfully save!", 4), dialogs.Texts);
-                Assert.Equal("Tower 62", clsVariable.Database.ExecuteString("SELECT fDescription FROM Building WHERE fBuildingNo = 62"));
-                Assert.Equal("62|62|Level 62", string.Join("|", clsVariable.Database.ExecuteDataRow(
-                    "SELECT fBuildingNo, fFloorNo, fDescription FROM Floor WHERE fBuildingNo = 62").ItemArray));
-                Assert.Equal("62|62|7|6207", string.Join("|", clsVariable.Database.ExecuteDataRow(
-                    "SELECT fBuildingNo, fFloorNo, fRoomNo, fDescription FROM Room WHERE fBuildingNo = 62").ItemArray));
+                    Assert.Equal(new[] { "Data is changed, would you like to save?" }.Concat(Enumerable.Repeat("Successfully save!", 4)), dialogs.Texts);
+                    Assert.Equal("Tower 64", clsVariable.Database.ExecuteString("SELECT fDescription FROM Building WHERE fBuildingNo = 64"));
+                    Assert.Equal("Tower 62", clsVariable.Database.ExecuteString("SELECT fDescription FROM Building WHERE fBuildingNo = 62"));
+                    Assert.Equal("62|62|Level 62", string.Join("|", clsVariable.Database.ExecuteDataRow(
+                        "SELECT fBuildingNo, fFloorNo, fDescription FROM Floor WHERE fBuildingNo = 62").ItemArray));
+                    Assert.Equal("62|62|7|6207", string.Join("|", clsVariable.Database.ExecuteDataRow(
+                        "SELECT fBuildingNo, fFloorNo, fRoomNo, fDescription FROM Room WHERE fBuildingNo = 62").ItemArray));
+                }
             }
         }
 
@@ -220,7 +233,7 @@ namespace SmartHotel.Tests
         [Fact]
         public void CheckinRekeysABlankCardOnceAndWritesHeaderAndRooms()
         {
-            HotelWithTwoRooms();
+            HotelWithThreeRooms();
             string path = PutBlankCard(1);
             DateTime checkout = DateTime.Today.AddDays(2);
             byte[] date = { (byte)(checkout.Year - 2000), (byte)checkout.Month, (byte)checkout.Day, 12, 0 };
@@ -239,7 +252,7 @@ namespace SmartHotel.Tests
                 Assert.Equal(new byte[] { 1, 1, (byte)'A', (byte)'D', 1, 2 }.Concat(Enumerable.Repeat((byte)0xFF, 10)), Block(card, 0, 2));
                 Assert.Equal(new byte[] { 61, 1, 1 }.Concat(date).Concat(new byte[] { 61, 1, 2 }).Concat(date), Block(card, 1, 0));
                 Assert.Equal(new[] { "6101", "6102" }, clsVariable.Database.ExecuteDataTable(
-                    "SELECT fRoom FROM Log WHERE fCardNumber = 'C1C4E1' ORDER BY fRoom").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
+                    "SELECT fRoom FROM Log WHERE fCardNumber = 'C10C4E01' ORDER BY fRoom").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
 
                 AddRooms(frm, "P61", "6102");
                 Ui.Click(frm, "btnRelease");
@@ -247,7 +260,17 @@ namespace SmartHotel.Tests
 
                 Assert.Equal(1, modify.Count);
                 Assert.Equal(new byte[] { 61, 1, 2 }.Concat(date), Block(card, 1, 0).Take(8));
-                Assert.Equal(3, clsVariable.Database.ExecuteInt("SELECT COUNT(*) FROM Log WHERE fCardNumber = 'C1C4E1'"));
+                Assert.Equal(3, clsVariable.Database.ExecuteInt("SELECT COUNT(*) FROM Log WHERE fCardNumber = 'C10C4E01'"));
+
+                // Three rooms, then the first row removed twice: the card holds the room the grid
+                // and the log show.
+                AddRooms(frm, "P61", "6101", "6102", "6103");
+                Ui.ClickCell(Ui.Find<DataGridView>(frm, "dgvBuilding"), 0, "colOperate");
+                Ui.ClickCell(Ui.Find<DataGridView>(frm, "dgvBuilding"), 0, "colOperate");
+                Ui.Click(frm, "btnRelease");
+
+                Assert.Equal(new byte[] { 61, 1, 3 }.Concat(date), Block(File.ReadAllBytes(path), 1, 0).Take(8));
+                Assert.Equal(1, clsVariable.Database.ExecuteInt("SELECT COUNT(*) FROM Log WHERE fCardNumber = 'C10C4E01' AND fRoom = '6103'"));
                 Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
             }
         }
@@ -257,7 +280,7 @@ namespace SmartHotel.Tests
         {
             clsVariable.CurrentLogin.userID = "admin";
             string path = PutBlankCard(3);
-            clsVariable.Database.ExecuteNonQuery("INSERT INTO CardInfo VALUES ('C1C4E3', '255,255,255,255,255,255', 'admin', GETDATE(), 'admin', GETDATE())");
+            clsVariable.Database.ExecuteNonQuery("INSERT INTO CardInfo VALUES ('C10C4E03', '255,255,255,255,255,255', 'admin', GETDATE(), 'admin', GETDATE())");
 
             using (Dialogs dialogs = new Dialogs())
             using (frmModifyCardPwd frm = new frmModifyCardPwd())
@@ -267,16 +290,16 @@ namespace SmartHotel.Tests
 
                 Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
                 Assert.All(Keys(File.ReadAllBytes(path)), key => Assert.Equal(HotelKey, key));
-                Assert.Equal("1,2,3,4,5,6", clsVariable.Database.ExecuteString("SELECT fCardPwd FROM CardInfo WHERE fCardNumber = 'C1C4E3'"));
+                Assert.Equal("1,2,3,4,5,6", clsVariable.Database.ExecuteString("SELECT fCardPwd FROM CardInfo WHERE fCardNumber = 'C10C4E03'"));
                 Assert.Equal(clsVariable.Database.ExecuteString("SELECT CONVERT(NVARCHAR(23), fModifyDate, 121) FROM HotelPwd"),
-                    clsVariable.Database.ExecuteString("SELECT CONVERT(NVARCHAR(23), fModifyDate, 121) FROM CardInfo WHERE fCardNumber = 'C1C4E3'"));
+                    clsVariable.Database.ExecuteString("SELECT CONVERT(NVARCHAR(23), fModifyDate, 121) FROM CardInfo WHERE fCardNumber = 'C10C4E03'"));
             }
         }
 
         [Fact]
         public void HotelInfoCheckinAndRekeyRefuseWhatTheyCannotDo()
         {
-            HotelWithTwoRooms();
+            HotelWithThreeRooms();
             clsVariable.Database.ExecuteNonQuery("INSERT INTO Building VALUES (NEWID(), 63, 'Tower 63')");
             using (Dialogs dialogs = new Dialogs())
             {
@@ -301,7 +324,7 @@ namespace SmartHotel.Tests
 
                 // A card whose key is not the one stored for it: told, and nothing stored.
                 string path = PutBlankCard(4);
-                clsVariable.Database.ExecuteNonQuery("INSERT INTO CardInfo VALUES ('C1C4E4', '9,9,9,9,9,9', 'admin', GETDATE(), 'admin', GETDATE())");
+                clsVariable.Database.ExecuteNonQuery("INSERT INTO CardInfo VALUES ('C10C4E04', '9,9,9,9,9,9', 'admin', GETDATE(), 'admin', GETDATE())");
                 using (frmModifyCardPwd frm = new frmModifyCardPwd())
                 {
                     frm.Show();
@@ -318,7 +341,7 @@ namespace SmartHotel.Tests
                 }, dialogs.Texts);
                 Assert.Equal(0, clsVariable.Database.ExecuteInt("SELECT COUNT(*) FROM Room WHERE fBuildingNo = 63"));
                 Assert.Equal(0, clsVariable.Database.ExecuteInt("SELECT COUNT(*) FROM Log WHERE fIDNumber = 'P62'"));
-                Assert.Equal("9,9,9,9,9,9", clsVariable.Database.ExecuteString("SELECT fCardPwd FROM CardInfo WHERE fCardNumber = 'C1C4E4'"));
+                Assert.Equal("9,9,9,9,9,9", clsVariable.Database.ExecuteString("SELECT fCardPwd FROM CardInfo WHERE fCardNumber = 'C10C4E04'"));
                 Assert.All(Keys(File.ReadAllBytes(path)), key => Assert.Equal(BlankKey, key));
             }
         }
