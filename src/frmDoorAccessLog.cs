@@ -173,9 +173,9 @@ namespace SmartHotel
                                     int length = addtional[4 + i * 16];
                                     for (int j = 0; j < length; j++)
                                     {
-                                        // Each byte is written as hex with no zero padding, so
-                                        // 0x0A then 0xB3 gives "AB3".
-                                        card_number += Convert.ToString(addtional[5 + i * 16 + j], 16).ToUpper();
+                                        // Two hex digits a byte, as the card reader writes the
+                                        // serial at check-in, so 0x0A then 0xB3 gives "0AB3".
+                                        card_number += addtional[5 + i * 16 + j].ToString("X2");
                                     }
 
                                     byte t_Year = addtional[12 + i * 16];

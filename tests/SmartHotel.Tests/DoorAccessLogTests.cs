@@ -58,7 +58,7 @@ namespace SmartHotel.Tests
         private static void Search(Action<frmDoorAccessLog> then, params string[] lines)
         {
             string records = Path.GetTempFileName();
-            File.WriteAllLines(records, lines.Length > 0 ? lines : new[] { "1,51525354,2024-03-05 09:07", "2,E1E2E3E4,2024-03-06 07:15", "1,51525354,2024-03-06 18:42", "1,51525354,2024-03-07 08:00" });
+            File.WriteAllLines(records, lines.Length > 0 ? lines : new[] { "1,51525354,2024-03-05 09:07", "2,E10203E4,2024-03-06 07:15", "1,51525354,2024-03-06 18:42", "1,51525354,2024-03-07 08:00" });
             try
             {
                 using (new DeviceStandIn(records))
@@ -88,7 +88,7 @@ namespace SmartHotel.Tests
                     Assert.Equal(new[]
                     {
                         "51525354 | Guest Card | Dora Guest | Mar 05, 2024 09:07",
-                        "E1E2E3E4 | Staff Card | Unknow | Mar 06, 2024 07:15",
+                        "E10203E4 | Staff Card | Unknow | Mar 06, 2024 07:15",
                         "51525354 | Guest Card | Dora Guest | Mar 06, 2024 18:42"
                     }, rows);
                 });
@@ -108,7 +108,7 @@ namespace SmartHotel.Tests
                 });
                 DataTable dt = clsVariable.Database.ExecuteDataTable("SELECT fCardNumber, fHolderName, CONVERT(VARCHAR(16), fOpenDoorDate, 120) FROM DoorAccessLog " +
                     "WHERE fBuilding = @p0 AND fRoom = @p1 ORDER BY fOpenDoorDate", "DAL Building", "DAL201");
-                Assert.Equal(new[] { "51525354 Dora Guest 2024-03-05 09:07", "E1E2E3E4 Unknow 2024-03-06 07:15", "51525354 Dora Guest 2024-03-06 18:42" },
+                Assert.Equal(new[] { "51525354 Dora Guest 2024-03-05 09:07", "E10203E4 Unknow 2024-03-06 07:15", "51525354 Dora Guest 2024-03-06 18:42" },
                     dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(new[] { "Successfully!", "Successfully!" }, dialogs.Texts);
             }
