@@ -656,7 +656,7 @@ namespace SmartHotel
                     case "Lower Limit":
                         // Column index 4 is the lower-limit column. Rows 0 to 2 are the dimmer
                         // channels.
-                        if (e.ColumnIndex == 4 && e.RowIndex < 3)
+                        if (e.ColumnIndex == 4 && e.RowIndex >= 0 && e.RowIndex < 3)
                         {
                             // Dimming limits are whole percentages from 0 to 100.
                             this.numeric_Dimmer.Minimum = 0;
@@ -671,6 +671,7 @@ namespace SmartHotel
                             // The editor starts from the current cell text. decimal.Parse throws
                             // on empty or non-numeric text.
                             this.numeric_Dimmer.Value = decimal.Parse(this.dgvChannel.CurrentCell.Value.ToString());
+                            this.numeric_Dimmer.ValueChanged -= new EventHandler(numeric_Dimmer_ValueChanged);
                             this.numeric_Dimmer.ValueChanged += new EventHandler(numeric_Dimmer_ValueChanged);
                             // Called directly so the cell and the scroll bar reflect the editor
                             // value at once, before any user change.
@@ -679,7 +680,7 @@ namespace SmartHotel
                         break;
                     case "Higher Limit":
                         // Column index 5 is the higher-limit column.
-                        if (e.ColumnIndex == 5 && e.RowIndex < 3)
+                        if (e.ColumnIndex == 5 && e.RowIndex >= 0 && e.RowIndex < 3)
                         {
                             this.numeric_Dimmer.Minimum = 0;
                             this.numeric_Dimmer.Maximum = 100;
@@ -691,6 +692,7 @@ namespace SmartHotel
                             this.numeric_Dimmer.Parent = this.dgvChannel;
                             this.numeric_Dimmer.Visible = true;
                             this.numeric_Dimmer.Value = decimal.Parse(this.dgvChannel.CurrentCell.Value.ToString());
+                            this.numeric_Dimmer.ValueChanged -= new EventHandler(numeric_Dimmer_ValueChanged);
                             this.numeric_Dimmer.ValueChanged += new EventHandler(numeric_Dimmer_ValueChanged);
                             this.numeric_Dimmer_ValueChanged(null, null);
                         }
@@ -712,6 +714,7 @@ namespace SmartHotel
                             this.numeric_SwitchOnDelay.Parent = this.dgvChannel;
                             this.numeric_SwitchOnDelay.Visible = true;
                             this.numeric_SwitchOnDelay.Value = decimal.Parse(this.dgvChannel.CurrentCell.Value.ToString());
+                            this.numeric_SwitchOnDelay.ValueChanged -= new EventHandler(numeric_SwitchOnDelay_ValueChanged);
                             this.numeric_SwitchOnDelay.ValueChanged += new EventHandler(numeric_SwitchOnDelay_ValueChanged);
                             this.numeric_SwitchOnDelay_ValueChanged(null, null);
                         }
@@ -742,7 +745,9 @@ namespace SmartHotel
                             this.numeric_ProtectionDelay.Value = decimal.Parse(this.dgvChannel.CurrentCell.Value.ToString());
                             // int.Parse throws if the cell holds a decimal value.
                             this.scroll_ProtectionDelay.Value = int.Parse(this.dgvChannel.CurrentCell.Value.ToString());
+                            this.numeric_ProtectionDelay.ValueChanged -= new EventHandler(numeric_ProtectionDelay_ValueChanged);
                             this.numeric_ProtectionDelay.ValueChanged += new EventHandler(numeric_ProtectionDelay_ValueChanged);
+                            this.scroll_ProtectionDelay.ValueChanged -= new EventHandler(scroll_ProtectionDelay_ValueChanged);
                             this.scroll_ProtectionDelay.ValueChanged += new EventHandler(scroll_ProtectionDelay_ValueChanged);
                             this.numeric_ProtectionDelay_ValueChanged(null, null);
                         }

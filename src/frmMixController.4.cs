@@ -85,9 +85,9 @@ namespace SmartHotel
                 clsVariable.UDP.addtional[0] = (byte)cboResumeMode.SelectedIndex;
                 clsVariable.Socket.Send();
 
-                // The mode packet has already gone out by this point, so an empty scene number
-                // returns without the success message and without restoring the panel.
-                if (txtSceneNo.Text == "")
+                // The mode packet has already gone out by this point, so in mode 1 an empty scene
+                // number returns without the success message and without restoring the panel.
+                if (cboResumeMode.SelectedIndex == 1 && txtSceneNo.Text == "")
                 {
                     MessageBox.Show("Please input the Scene No.!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -236,14 +236,15 @@ namespace SmartHotel
                     }
                 }
 
-                for (byte i = Byte.Parse(txtScene_From.Text); i <= Byte.Parse(txtScene_To.Text); i++)
+                // An int counter, so a range ending at 255 ends instead of wrapping to 0.
+                for (int i = Byte.Parse(txtScene_From.Text); i <= Byte.Parse(txtScene_To.Text); i++)
                 {
                     // Integer division runs first. With Maximum 100 and scenes 1 to 4, each step
                     // is 100 / 4 = 25, giving 25, 50, 75 and 100. With 3 scenes the step is 33, so
                     // the bar ends at 99.
                     prgScene.Value = prgScene.Maximum / (int.Parse(txtScene_To.Text) - int.Parse(txtScene_From.Text) + 1) * (i - Byte.Parse(txtScene_From.Text) + 1);
 
-                    ReadRemark_Scene(i);
+                    ReadRemark_Scene((byte)i);
                 }
 
                 // The bar is reset and then advanced by 1 per scene. This keeps Value within
@@ -275,12 +276,16 @@ namespace SmartHotel
                 tcMixController.Enabled = true;
                 this.Cursor = System.Windows.Forms.Cursors.Default;
 
-                // paintScene is set back to true only on success. After an exception it stays
-                // false, and edits are not tracked until the next full refresh.
+                // paintScene is set back to true here and, after an exception, in the catch.
                 paintScene = true;
             }
             catch (Exception ex)
             {
+                prgScene.Visible = false;
+                prgScene_Channel.Visible = false;
+                tcMixController.Enabled = true;
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                paintScene = true;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -446,7 +451,7 @@ namespace SmartHotel
                     case "Running Time":
                         // Column index 2 is the running time column. The picker is laid over the
                         // cell's display rectangle.
-                        if (e.ColumnIndex == 2)
+                        if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                         {
                             date.Top = rectSelect.Top + 1;
                             date.Left = rectSelect.Left;
@@ -461,6 +466,7 @@ namespace SmartHotel
                             // hours. For example, "01:30" becomes 00:01:30, which is minute 1 and
                             // second 30.
                             date.Value = DateTime.Parse("00:" + dgvScene.CurrentCell.Value.ToString());
+                            date.ValueChanged -= new EventHandler(date_ValueChanged);
                             date.ValueChanged += new EventHandler(date_ValueChanged);
                             // Called directly so the cell is rewritten in two-digit form at once,
                             // even if the picker value does not change.
@@ -498,7 +504,7 @@ namespace SmartHotel
                 switch (ModifyTypeScene)
                 {
                     case "Channel Status":
-                        if (e.ColumnIndex == 2)
+                        if (e.ColumnIndex == 2 && e.RowIndex >= 0)
                         {
                             // Rows 0–2 get a 0–100 numeric box plus a scroll bar. The other rows
                             // get an ON/OFF combo.
@@ -535,7 +541,9 @@ namespace SmartHotel
                                 numeric_Status.Value = decimal.Parse(dgvScene_Channel.CurrentCell.Value.ToString());
                                 scroll_Status.Value = int.Parse(dgvScene_Channel.CurrentCell.Value.ToString());
 
+                                numeric_Status.ValueChanged -= new EventHandler(numeric_Status_ValueChanged);
                                 numeric_Status.ValueChanged += new EventHandler(numeric_Status_ValueChanged);
+                                scroll_Status.ValueChanged -= new EventHandler(scroll_Status_ValueChanged);
                                 scroll_Status.ValueChanged += new EventHandler(scroll_Status_ValueChanged);
                                 numeric_Status_ValueChanged(null, null);
                             }
@@ -554,6 +562,7 @@ namespace SmartHotel
                                     cboStatus.SelectedIndex = 0;
                                 else
                                     cboStatus.Text = dgvScene_Channel.CurrentCell.Value.ToString();
+                                cboStatus.SelectedIndexChanged -= new System.EventHandler(cboStatus_SelectedIndexChanged);
                                 cboStatus.SelectedIndexChanged += new System.EventHandler(cboStatus_SelectedIndexChanged);
                                 cboStatus_SelectedIndexChanged(cboStatus, null);
                             }

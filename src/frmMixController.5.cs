@@ -168,6 +168,12 @@ namespace SmartHotel
             }
             catch (Exception ex)
             {
+                prgScene.Visible = false;
+                prgScene_Channel.Visible = false;
+                paintScene = true;
+                paintStatus = true;
+                tcMixController.Enabled = true;
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -190,12 +196,13 @@ namespace SmartHotel
                         prgScene.Value = 0;
                         // The range comes from txtScene_From and txtScene_To. Non-numeric text, or
                         // a value outside 0 to 255, throws, and the error box is shown.
-                        for (byte i = byte.Parse(txtScene_From.Text); i <= byte.Parse(txtScene_To.Text); i++)
+                        // An int counter, so a range ending at 255 ends instead of wrapping to 0.
+                        for (int i = byte.Parse(txtScene_From.Text); i <= byte.Parse(txtScene_To.Text); i++)
                         {
                             // Each step adds Maximum divided by the number of scenes. For example,
                             // scenes 1 to 4 with Maximum 100 give 25, 50, 75 and 100.
                             prgScene.Value = prgScene.Maximum / (int.Parse(txtScene_To.Text) - int.Parse(txtScene_From.Text) + 1) * (i - byte.Parse(txtScene_From.Text) + 1);
-                            ReadRemark_Scene(i);
+                            ReadRemark_Scene((byte)i);
                         }
                         prgScene.Visible = false;
                         tcMixController.Enabled = true;
@@ -263,6 +270,11 @@ namespace SmartHotel
             }
             catch (Exception ex)
             {
+                prgScene.Visible = false;
+                prgScene_Channel.Visible = false;
+                tcMixController.Enabled = true;
+                this.Cursor = Cursors.Default;
+                paintScene = true;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -345,9 +357,9 @@ namespace SmartHotel
                     clsVariable.UDP.addtional[i] = 0x20;
                 }
                 // ASCII encoding turns non-ASCII characters into '?'. A trimmed remark longer than
-                // 20 bytes makes Array.Copy throw, and the error box is shown.
+                // 20 bytes is cut at 20 bytes, as SaveRemark_Channel does.
                 byte[] temp = System.Text.Encoding.ASCII.GetBytes(remark.Trim());
-                Array.Copy(temp, 0, clsVariable.UDP.addtional, 2, temp.Length);
+                Array.Copy(temp, 0, clsVariable.UDP.addtional, 2, Math.Min(temp.Length, 20));
                 clsVariable.Socket.Send();
                 // The shared clsVariable.UDP fields are overwritten by the next call, and sends in
                 // loops are spaced 100 ms apart.

@@ -121,7 +121,7 @@ namespace SmartHotel.Tests
         }
 
         [Fact]
-        public void ResumeWithoutSceneNumberAndEmptyAddressBoxAreRefused()
+        public void ResumeWithoutSceneNumberRefusedOnlyInModeOneAndEmptyAddressBoxRefused()
         {
             using (new DeviceStandIn())
             using (Dialogs dialogs = new Dialogs())
@@ -133,12 +133,57 @@ namespace SmartHotel.Tests
                 Ui.Find<ComboBox>(frm, "cboResumeMode").SelectedIndex = 1;
                 Ui.Find<TextBox>(frm, "txtSceneNo").Text = "";
                 Ui.Click(frm, "btnSave_Resume");
+                Ui.Find<ComboBox>(frm, "cboResumeMode").SelectedIndex = 0;
+                Ui.Click(frm, "btnSave_Resume");
+                Assert.True(Ui.Find<Button>(frm, "btnSceneResume").Visible);
 
                 SelectTab(frm, "tcMixController", "tpGeneral");
                 Ui.Find<TextBox>(frm, "txtSubnetID").Text = "";
                 Ui.Click(frm, "btnSave_Address");
                 Ui.Wait(200);
-                Assert.Equal(new[] { "Please input the Scene No.!", "Input string was not in a correct format." }, dialogs.Texts);
+                Assert.Equal(new[] { "Please input the Scene No.!", "Successfully!", "Input string was not in a correct format." }, dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void SceneRangeEndingAt255IsReadAndCancelled()
+        {
+            using (new DeviceStandIn())
+            using (Dialogs dialogs = new Dialogs())
+            using (frmMixController frm = Open(61, 5))
+            {
+                Ui.Find<TextBox>(frm, "txtScene_From").Text = "254";
+                Ui.Find<TextBox>(frm, "txtScene_To").Text = "255";
+                SelectTab(frm, "tcMixController", "tpScene");
+                Ui.Click(frm, "btnRemark_Scene");
+                Ui.Click(frm, "btnCancel_Scene");
+                Ui.Wait(200);
+                Assert.Empty(dialogs.Texts);
+                Assert.Equal(new[] { "254", "255" }, Ui.Find<DataGridView>(frm, "dgvScene").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSceneNo"].Value));
+            }
+        }
+
+        /// <summary>
+        /// Refresh, save and cancel that fail (no range end, so no scenes) give the form back.
+        /// </summary>
+        [Fact]
+        public void FailedSceneRefreshSaveAndCancelLeaveFormUsable()
+        {
+            using (new DeviceStandIn())
+            using (Dialogs dialogs = new Dialogs())
+            using (frmMixController frm = Open(61, 6))
+            {
+                TabControl tabs = Ui.Find<TabControl>(frm, "tcMixController");
+                Ui.Find<TextBox>(frm, "txtScene_To").Text = "";
+                SelectTab(frm, "tcMixController", "tpScene");
+                Assert.True(tabs.Enabled && frm.Cursor == Cursors.Default);
+                Ui.Click(frm, "btnStatus_Scene");
+                Ui.Click(frm, "btnSave_Scene");
+                Assert.True(tabs.Enabled && frm.Cursor == Cursors.Default);
+                Ui.Click(frm, "btnCancel_Scene");
+                Assert.True(tabs.Enabled && frm.Cursor == Cursors.Default && !Ui.Find<ProgressBar>(frm, "prgScene").Visible);
+                Ui.Wait(200);
+                Assert.Equal(3, dialogs.Texts.Count);
             }
         }
     }
