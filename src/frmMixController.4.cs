@@ -239,9 +239,9 @@ namespace SmartHotel
                 // An int counter, so a range ending at 255 ends instead of wrapping to 0.
                 for (int i = Byte.Parse(txtScene_From.Text); i <= Byte.Parse(txtScene_To.Text); i++)
                 {
-                    // Integer division runs first. With Maximum 100 and scenes 1 to 4, each step
-                    // is 100 / 4 = 25, giving 25, 50, 75 and 100. With 3 scenes the step is 33, so
-                    // the bar ends at 99.
+                    // Integer division runs first. With Maximum 256 and scenes 1 to 4, each step
+                    // is 256 / 4 = 64, giving 64, 128, 192 and 256. With 3 scenes the step is 85,
+                    // so the bar ends at 255.
                     prgScene.Value = prgScene.Maximum / (int.Parse(txtScene_To.Text) - int.Parse(txtScene_From.Text) + 1) * (i - Byte.Parse(txtScene_From.Text) + 1);
 
                     ReadRemark_Scene((byte)i);

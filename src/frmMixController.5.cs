@@ -200,7 +200,7 @@ namespace SmartHotel
                         for (int i = byte.Parse(txtScene_From.Text); i <= byte.Parse(txtScene_To.Text); i++)
                         {
                             // Each step adds Maximum divided by the number of scenes. For example,
-                            // scenes 1 to 4 with Maximum 100 give 25, 50, 75 and 100.
+                            // scenes 1 to 4 with Maximum 256 give 64, 128, 192 and 256.
                             prgScene.Value = prgScene.Maximum / (int.Parse(txtScene_To.Text) - int.Parse(txtScene_From.Text) + 1) * (i - byte.Parse(txtScene_From.Text) + 1);
                             ReadRemark_Scene((byte)i);
                         }
