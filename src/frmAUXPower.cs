@@ -808,8 +808,8 @@ namespace SmartHotel
             try
             {
                 this.sign = false;
-                // An empty box is refused before parsing. Text that does not parse as a byte (0 to
-                // 255) is reset to 5.
+                // An empty box is refused before parsing. Text that is not a number from 5 to 254
+                // is reset to 5.
                 if (txtDelayTime.Text == "")
                 {
                     MessageBox.Show("Please input a valid number and the range of 5 to 254!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -818,7 +818,7 @@ namespace SmartHotel
                 else
                 {
                     byte delayTime = 0;
-                    if (Byte.TryParse(txtDelayTime.Text, out delayTime))
+                    if (Byte.TryParse(txtDelayTime.Text, out delayTime) && delayTime >= 5 && delayTime <= 254)
                     {
                         clsVariable.UDP.addtional = new byte[1];
                         clsVariable.UDP.lengthOfAddtional = 1;
@@ -1022,7 +1022,17 @@ namespace SmartHotel
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
-            { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            {
+                // A failure once the tabs are locked undoes what the end of the reads undoes.
+                if (!tcAUXPower.Enabled)
+                {
+                    dgvCommand.Height += 31;
+                    prgCommand.Visible = false;
+                    tcAUXPower.Enabled = true;
+                    this.Cursor = Cursors.Default;
+                }
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void tcAUXPower_SelectedIndexChanged(object sender, EventArgs e)
@@ -1161,77 +1171,82 @@ namespace SmartHotel
 
         private void btnSaveAll_Click(object sender, EventArgs e)
         {
-            // The payload is eight bytes in the same layout the RD_LOGIC reply is read with. [0]
-            // to [2] are the door bell, door access and PIR modes, with 1 meaning NC. [3] and [4]
-            // hold the shutdown delay, [5] the PIR delay, [6] enable, and [7] the power-on status.
-            clsVariable.UDP.addtional = new byte[8];
-            clsVariable.UDP.lengthOfAddtional = 8;
+            try
+            {
+                // The payload is eight bytes in the same layout the RD_LOGIC reply is read with. [0]
+                // to [2] are the door bell, door access and PIR modes, with 1 meaning NC. [3] and [4]
+                // hold the shutdown delay, [5] the PIR delay, [6] enable, and [7] the power-on status.
+                clsVariable.UDP.addtional = new byte[8];
+                clsVariable.UDP.lengthOfAddtional = 8;
 
-            clsVariable.UDP.operateCode = Convert.ToUInt16(clsType.ProtocolType.SET_LOGIC);
-            clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
-            clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
+                clsVariable.UDP.operateCode = Convert.ToUInt16(clsType.ProtocolType.SET_LOGIC);
+                clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
+                clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
 
-            if (rdoDoorBell_Connect.Checked)
-            {
-                clsVariable.UDP.addtional[0] = 1;
-            }
-            else
-            {
-                clsVariable.UDP.addtional[0] = 0;
-            }
+                if (rdoDoorBell_Connect.Checked)
+                {
+                    clsVariable.UDP.addtional[0] = 1;
+                }
+                else
+                {
+                    clsVariable.UDP.addtional[0] = 0;
+                }
 
-            if (rdoDoorAccess_Connect.Checked)
-            {
-                clsVariable.UDP.addtional[1] = 1;
-            }
-            else
-            {
-                clsVariable.UDP.addtional[1] = 0;
-            }
+                if (rdoDoorAccess_Connect.Checked)
+                {
+                    clsVariable.UDP.addtional[1] = 1;
+                }
+                else
+                {
+                    clsVariable.UDP.addtional[1] = 0;
+                }
 
-            if (rdoExistsPIR_Connect.Checked)
-            {
-                clsVariable.UDP.addtional[2] = 1;
-            }
-            else
-            {
-                clsVariable.UDP.addtional[2] = 0;
-            }
+                if (rdoExistsPIR_Connect.Checked)
+                {
+                    clsVariable.UDP.addtional[2] = 1;
+                }
+                else
+                {
+                    clsVariable.UDP.addtional[2] = 0;
+                }
 
-            int value = (dtpShutDown.Value.Hour * 60 * 60) + (dtpShutDown.Value.Minute * 60) + dtpShutDown.Value.Second;
+                int value = (dtpShutDown.Value.Hour * 60 * 60) + (dtpShutDown.Value.Minute * 60) + dtpShutDown.Value.Second;
 
-            // The shutdown delay goes out as two bytes, low byte first and high byte second. For
-            // 3661 seconds (01:01:01) that is [3] = 77 and [4] = 14, since 14 * 256 + 77 = 3661.
-            clsVariable.UDP.addtional[3] = (byte)(value % 256);
-            clsVariable.UDP.addtional[4] = (byte)(value / 256);
-            // This fits one byte because dtpCheckPIR_ValueChanged caps the value at 255.
-            clsVariable.UDP.addtional[5] = (byte)((dtpCheckPIR.Value.Minute * 60) + dtpCheckPIR.Value.Second);
+                // The shutdown delay goes out as two bytes, low byte first and high byte second. For
+                // 3661 seconds (01:01:01) that is [3] = 77 and [4] = 14, since 14 * 256 + 77 = 3661.
+                clsVariable.UDP.addtional[3] = (byte)(value % 256);
+                clsVariable.UDP.addtional[4] = (byte)(value / 256);
+                // This fits one byte because dtpCheckPIR_ValueChanged caps the value at 255.
+                clsVariable.UDP.addtional[5] = (byte)((dtpCheckPIR.Value.Minute * 60) + dtpCheckPIR.Value.Second);
 
-            if (rdoEnable.Checked)
-            {
-                clsVariable.UDP.addtional[6] = 1;
-            }
-            else
-            {
-                clsVariable.UDP.addtional[6] = 0;
-            }
+                if (rdoEnable.Checked)
+                {
+                    clsVariable.UDP.addtional[6] = 1;
+                }
+                else
+                {
+                    clsVariable.UDP.addtional[6] = 0;
+                }
 
-            // 0 resumes the last status, 1 opens and 2 closes. The RD_LOGIC reply maps any value
-            // other than 0 and 1 to close.
-            if (rdoLastStatus.Checked)
-            {
-                clsVariable.UDP.addtional[7] = 0;
-            }
-            else if (rdoOpen.Checked)
-            {
-                clsVariable.UDP.addtional[7] = 1;
-            }
-            else
-            {
-                clsVariable.UDP.addtional[7] = 2;
-            }
+                // 0 resumes the last status, 1 opens and 2 closes. The RD_LOGIC reply maps any value
+                // other than 0 and 1 to close.
+                if (rdoLastStatus.Checked)
+                {
+                    clsVariable.UDP.addtional[7] = 0;
+                }
+                else if (rdoOpen.Checked)
+                {
+                    clsVariable.UDP.addtional[7] = 1;
+                }
+                else
+                {
+                    clsVariable.UDP.addtional[7] = 2;
+                }
 
-            clsVariable.Socket.Send();
+                clsVariable.Socket.Send();
+            }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         #endregion
@@ -1329,6 +1344,8 @@ namespace SmartHotel
             {
                 components.Dispose();
             }
+            // The socket outlives this form; a disposed one takes no more replies.
+            clsVariable.Socket.DataArrival -= new clsSocket.DataArrivalEventHandler(DataArrival);
             base.Dispose(disposing);
         }
 

@@ -64,6 +64,8 @@ namespace SmartHotel
             {
                 components.Dispose();
             }
+            // The socket outlives this dialog; a disposed one takes no more replies.
+            clsVariable.Socket.DataArrival -= new clsSocket.DataArrivalEventHandler(this.DataArrival);
             base.Dispose(disposing);
         }
 
@@ -1016,6 +1018,7 @@ namespace SmartHotel
                                     // current item is written to the row as soon as the picker
                                     // opens. Opening the picker on an "N/A" cell therefore stores
                                     // the first item even if the user picks nothing.
+                                    cboSMSControl.SelectedIndexChanged -= new EventHandler(cboSMSControl_SelectedIndexChanged);
                                     cboSMSControl.SelectedIndexChanged += new EventHandler(cboSMSControl_SelectedIndexChanged);
                                     cboSMSControl_SelectedIndexChanged(cboSMSControl, null);
                                     break;
@@ -1036,6 +1039,7 @@ namespace SmartHotel
                                     {
                                         cboPanelControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboPanelControl.SelectedIndexChanged -= new EventHandler(cboPanelControl_SelectedIndexChanged);
                                     cboPanelControl.SelectedIndexChanged += new EventHandler(cboPanelControl_SelectedIndexChanged);
                                     cboPanelControl_SelectedIndexChanged(cboPanelControl, null);
                                     break;
@@ -1066,6 +1070,7 @@ namespace SmartHotel
                                     {
                                         cboZoneAudio2.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboZoneAudio2.SelectedIndexChanged -= new EventHandler(cboZoneAudio2_SelectedIndexChanged);
                                     cboZoneAudio2.SelectedIndexChanged += new EventHandler(cboZoneAudio2_SelectedIndexChanged);
                                     cboZoneAudio2_SelectedIndexChanged(cboZoneAudio2, null);
                                     break;
@@ -1110,6 +1115,7 @@ namespace SmartHotel
                                         // makes Substring throw, and the catch shows the message.
                                         cboUniversalSwitch.Text = dgvCommand.CurrentCell.Value.ToString().Substring(0, dgvCommand.CurrentCell.Value.ToString().IndexOf("("));
                                     }
+                                    cboUniversalSwitch.SelectedIndexChanged -= new EventHandler(cboUniversalSwitch_SelectedIndexChanged);
                                     cboUniversalSwitch.SelectedIndexChanged += new EventHandler(cboUniversalSwitch_SelectedIndexChanged);
                                     cboUniversalSwitch_SelectedIndexChanged(cboUniversalSwitch, null);
                                     break;
@@ -1156,7 +1162,9 @@ namespace SmartHotel
                                         numeric.Value = int.Parse(tmpValue);
                                         scroll.Value = int.Parse(tmpValue);
                                     }
+                                    numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                     numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                    scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                     scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                     // This writes the current value into the row and syncs the
                                     // scroll bar in one step. The sender is not read, so null is
@@ -1180,6 +1188,7 @@ namespace SmartHotel
                                     {
                                         cboCurtainSwitch.Text = dgvCommand.CurrentCell.Value.ToString().Substring(0, dgvCommand.CurrentCell.Value.ToString().IndexOf("("));
                                     }
+                                    cboCurtainSwitch.SelectedIndexChanged -= new EventHandler(cboCurtainSwitch_SelectedIndexChanged);
                                     cboCurtainSwitch.SelectedIndexChanged += new EventHandler(cboCurtainSwitch_SelectedIndexChanged);
                                     cboCurtainSwitch_SelectedIndexChanged(cboCurtainSwitch, null);
                                     break;
@@ -1216,6 +1225,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboIRReceiver.Text = tmpValue;
                                             }
+                                            cboIRReceiver.SelectedIndexChanged -= new EventHandler(cboIRReceiver_SelectedIndexChanged);
                                             cboIRReceiver.SelectedIndexChanged += new EventHandler(cboIRReceiver_SelectedIndexChanged);
                                             cboIRReceiver_SelectedIndexChanged(cboIRReceiver, null);
                                             break;
@@ -1238,6 +1248,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboLockKeyOfPanel.Text = tmpValue;
                                             }
+                                            cboLockKeyOfPanel.SelectedIndexChanged -= new EventHandler(cboLockKeyOfPanel_SelectedIndexChanged);
                                             cboLockKeyOfPanel.SelectedIndexChanged += new EventHandler(cboLockKeyOfPanel_SelectedIndexChanged);
                                             cboLockKeyOfPanel_SelectedIndexChanged(cboLockKeyOfPanel, null);
                                             break;
@@ -1260,6 +1271,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboACPower.Text = tmpValue;
                                             }
+                                            cboACPower.SelectedIndexChanged -= new EventHandler(cboACPower_SelectedIndexChanged);
                                             cboACPower.SelectedIndexChanged += new EventHandler(cboACPower_SelectedIndexChanged);
                                             cboACPower_SelectedIndexChanged(cboACPower, null);
                                             break;
@@ -1282,6 +1294,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboACCoolingSetpoint.Text = tmpValue;
                                             }
+                                            cboACCoolingSetpoint.SelectedIndexChanged -= new EventHandler(cboACCoolingSetpoint_SelectedIndexChanged);
                                             cboACCoolingSetpoint.SelectedIndexChanged += new EventHandler(cboACCoolingSetpoint_SelectedIndexChanged);
                                             cboACCoolingSetpoint_SelectedIndexChanged(cboACCoolingSetpoint, null);
                                             break;
@@ -1304,6 +1317,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboACFANSpeed.Text = tmpValue;
                                             }
+                                            cboACFANSpeed.SelectedIndexChanged -= new EventHandler(cboACFANSpeed_SelectedIndexChanged);
                                             cboACFANSpeed.SelectedIndexChanged += new EventHandler(cboACFANSpeed_SelectedIndexChanged);
                                             cboACFANSpeed_SelectedIndexChanged(cboACFANSpeed, null);
                                             break;
@@ -1326,6 +1340,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboACMode.Text = tmpValue;
                                             }
+                                            cboACMode.SelectedIndexChanged -= new EventHandler(cboACMode_SelectedIndexChanged);
                                             cboACMode.SelectedIndexChanged += new EventHandler(cboACMode_SelectedIndexChanged);
                                             cboACMode_SelectedIndexChanged(cboACMode, null);
                                             break;
@@ -1348,6 +1363,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboACHeatingSetpoint.Text = tmpValue;
                                             }
+                                            cboACHeatingSetpoint.SelectedIndexChanged -= new EventHandler(cboACHeatingSetpoint_SelectedIndexChanged);
                                             cboACHeatingSetpoint.SelectedIndexChanged += new EventHandler(cboACHeatingSetpoint_SelectedIndexChanged);
                                             cboACHeatingSetpoint_SelectedIndexChanged(cboACHeatingSetpoint, null);
                                             break;
@@ -1370,6 +1386,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboACAutoSetpoint.Text = tmpValue;
                                             }
+                                            cboACAutoSetpoint.SelectedIndexChanged -= new EventHandler(cboACAutoSetpoint_SelectedIndexChanged);
                                             cboACAutoSetpoint.SelectedIndexChanged += new EventHandler(cboACAutoSetpoint_SelectedIndexChanged);
                                             cboACAutoSetpoint_SelectedIndexChanged(cboACAutoSetpoint, null);
                                             break;
@@ -1403,6 +1420,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboLCDBacklight.Text = tmpValue;
                                             }
+                                            cboLCDBacklight.SelectedIndexChanged -= new EventHandler(cboLCDBacklight_SelectedIndexChanged);
                                             cboLCDBacklight.SelectedIndexChanged += new EventHandler(cboLCDBacklight_SelectedIndexChanged);
                                             cboLCDBacklight_SelectedIndexChanged(cboLCDBacklight, null);
                                             break;
@@ -1425,6 +1443,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboLockACPage.Text = tmpValue;
                                             }
+                                            cboLockACPage.SelectedIndexChanged -= new EventHandler(cboLockACPage_SelectedIndexChanged);
                                             cboLockACPage.SelectedIndexChanged += new EventHandler(cboLockACPage_SelectedIndexChanged);
                                             cboLockACPage_SelectedIndexChanged(cboLockACPage, null);
                                             break;
@@ -1459,7 +1478,9 @@ namespace SmartHotel
                                                 numeric.Value = int.Parse(tmpValue);
                                                 scroll.Value = int.Parse(tmpValue);
                                             }
+                                            numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                             numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                            scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                             scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                             numeric_ValueChanged(null, null);
                                             break;
@@ -1494,7 +1515,9 @@ namespace SmartHotel
                                                 numeric.Value = int.Parse(tmpValue);
                                                 scroll.Value = int.Parse(tmpValue);
                                             }
+                                            numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                             numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                            scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                             scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                             numeric_ValueChanged(null, null);
                                             break;
@@ -1533,6 +1556,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboDryTemperature.Text = tmpValue;
                                             }
+                                            cboDryTemperature.SelectedIndexChanged -= new EventHandler(cboDryTemperature_SelectedIndexChanged);
                                             cboDryTemperature.SelectedIndexChanged += new EventHandler(cboDryTemperature_SelectedIndexChanged);
                                             cboDryTemperature_SelectedIndexChanged(cboDryTemperature, null);
                                             break;
@@ -1555,6 +1579,7 @@ namespace SmartHotel
                                                 tmpValue = tmpValue.Substring(0, tmpValue.IndexOf("("));
                                                 cboFloorHeatingPower.Text = tmpValue;
                                             }
+                                            cboFloorHeatingPower.SelectedIndexChanged -= new EventHandler(cboFloorHeatingPower_SelectedIndexChanged);
                                             cboFloorHeatingPower.SelectedIndexChanged += new EventHandler(cboFloorHeatingPower_SelectedIndexChanged);
                                             cboFloorHeatingPower_SelectedIndexChanged(cboFloorHeatingPower, null);
                                             break;
@@ -1578,6 +1603,7 @@ namespace SmartHotel
                                                 // whole cell text is matched against the list.
                                                 cboFloorHeatingMode.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboFloorHeatingMode.SelectedIndexChanged -= new EventHandler(cboFloorHeatingMode_SelectedIndexChanged);
                                             cboFloorHeatingMode.SelectedIndexChanged += new EventHandler(cboFloorHeatingMode_SelectedIndexChanged);
                                             cboFloorHeatingMode_SelectedIndexChanged(cboFloorHeatingMode, null);
                                             break;
@@ -1624,7 +1650,9 @@ namespace SmartHotel
                                         numeric.Value = int.Parse(tmpValue);
                                         scroll.Value = int.Parse(tmpValue);
                                     }
+                                    numeric.ValueChanged -= new EventHandler(numeric_ValueChanged);
                                     numeric.ValueChanged += new EventHandler(numeric_ValueChanged);
+                                    scroll.ValueChanged -= new EventHandler(scroll_ValueChanged);
                                     scroll.ValueChanged += new EventHandler(scroll_ValueChanged);
                                     numeric_ValueChanged(null, null);
                                     break;
@@ -1647,6 +1675,7 @@ namespace SmartHotel
                                         // text, so no suffix is cut before matching.
                                         cboSecurityModule.Text = dgvCommand.CurrentCell.Value.ToString();
                                     }
+                                    cboSecurityModule.SelectedIndexChanged -= new EventHandler(cboSecurityModule_SelectedIndexChanged);
                                     cboSecurityModule.SelectedIndexChanged += new EventHandler(cboSecurityModule_SelectedIndexChanged);
                                     cboSecurityModule_SelectedIndexChanged(cboSecurityModule, null);
                                     break;
@@ -1673,6 +1702,7 @@ namespace SmartHotel
                                             {
                                                 cboSourceControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboSourceControl.SelectedIndexChanged -= new EventHandler(cboSourceControl_SelectedIndexChanged);
                                             cboSourceControl.SelectedIndexChanged += new EventHandler(cboSourceControl_SelectedIndexChanged);
                                             cboSourceControl_SelectedIndexChanged(cboSourceControl, null);
                                             break;
@@ -1693,6 +1723,7 @@ namespace SmartHotel
                                             {
                                                 cboPlayMode.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboPlayMode.SelectedIndexChanged -= new EventHandler(cboPlayMode_SelectedIndexChanged);
                                             cboPlayMode.SelectedIndexChanged += new EventHandler(cboPlayMode_SelectedIndexChanged);
                                             cboPlayMode_SelectedIndexChanged(cboPlayMode, null);
                                             break;
@@ -1713,6 +1744,7 @@ namespace SmartHotel
                                             {
                                                 cboPlayListRadioChannel.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboPlayListRadioChannel.SelectedIndexChanged -= new EventHandler(cboPlayListRadioChannel_SelectedIndexChanged);
                                             cboPlayListRadioChannel.SelectedIndexChanged += new EventHandler(cboPlayListRadioChannel_SelectedIndexChanged);
                                             cboPlayListRadioChannel_SelectedIndexChanged(cboPlayListRadioChannel, null);
                                             break;
@@ -1733,6 +1765,7 @@ namespace SmartHotel
                                             {
                                                 cboPlayControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboPlayControl.SelectedIndexChanged -= new EventHandler(cboPlayControl_SelectedIndexChanged);
                                             cboPlayControl.SelectedIndexChanged += new EventHandler(cboPlayControl_SelectedIndexChanged);
                                             cboPlayControl_SelectedIndexChanged(cboPlayControl, null);
                                             break;
@@ -1753,6 +1786,7 @@ namespace SmartHotel
                                             {
                                                 cboVolumeControl.Text = dgvCommand.CurrentCell.Value.ToString();
                                             }
+                                            cboVolumeControl.SelectedIndexChanged -= new EventHandler(cboVolumeControl_SelectedIndexChanged);
                                             cboVolumeControl.SelectedIndexChanged += new EventHandler(cboVolumeControl_SelectedIndexChanged);
                                             cboVolumeControl_SelectedIndexChanged(cboVolumeControl, null);
                                             break;
@@ -1809,6 +1843,7 @@ namespace SmartHotel
                                         tmpValue = "00:" + tmpValue.Substring(0, tmpValue.IndexOf("("));
                                         date.Value = DateTime.Parse(tmpValue);
                                     }
+                                    date.ValueChanged -= new EventHandler(date_ValueChanged);
                                     date.ValueChanged += new EventHandler(date_ValueChanged);
                                     date_ValueChanged(null, null);
                                     break;
@@ -1842,6 +1877,7 @@ namespace SmartHotel
                                         tmpValue = "00:" + tmpValue.Substring(0, tmpValue.IndexOf("("));
                                         date.Value = DateTime.Parse(tmpValue);
                                     }
+                                    date.ValueChanged -= new EventHandler(date_ValueChanged);
                                     date.ValueChanged += new EventHandler(date_ValueChanged);
                                     date_ValueChanged(null, null);
                                     break;
@@ -1878,6 +1914,7 @@ namespace SmartHotel
                                         tmpValue = "00:" + tmpValue.Substring(0, tmpValue.IndexOf("("));
                                         date.Value = DateTime.Parse(tmpValue);
                                     }
+                                    date.ValueChanged -= new EventHandler(date_ValueChanged);
                                     date.ValueChanged += new EventHandler(date_ValueChanged);
                                     date_ValueChanged(null, null);
                                     break;
@@ -1935,6 +1972,7 @@ namespace SmartHotel
                                                     {
                                                         cboVOL.Text = dgvCommand.CurrentCell.Value.ToString();
                                                     }
+                                                    cboVOL.SelectedIndexChanged -= new EventHandler(this.cboVOL_SelectedIndexChanged);
                                                     cboVOL.SelectedIndexChanged += new EventHandler(this.cboVOL_SelectedIndexChanged);
                                                     cboVOL_SelectedIndexChanged(cboVOL, null);
                                                     break;
@@ -1955,6 +1993,7 @@ namespace SmartHotel
                                                     {
                                                         cboTREBLE.Text = dgvCommand.CurrentCell.Value.ToString();
                                                     }
+                                                    cboTREBLE.SelectedIndexChanged -= new EventHandler(this.cboTREBLE_SelectedIndexChanged);
                                                     cboTREBLE.SelectedIndexChanged += new EventHandler(this.cboTREBLE_SelectedIndexChanged);
                                                     cboTREBLE_SelectedIndexChanged(cboTREBLE, null);
                                                     break;
@@ -1975,6 +2014,7 @@ namespace SmartHotel
                                                     {
                                                         cboBASS.Text = dgvCommand.CurrentCell.Value.ToString();
                                                     }
+                                                    cboBASS.SelectedIndexChanged -= new EventHandler(this.cboBASS_SelectedIndexChanged);
                                                     cboBASS.SelectedIndexChanged += new EventHandler(this.cboBASS_SelectedIndexChanged);
                                                     cboBASS_SelectedIndexChanged(cboBASS, null);
                                                     break;
@@ -2359,6 +2399,12 @@ namespace SmartHotel
                 }
                 int tmp = -1;
                 int index = clsVariable.Func.GetKeyFunctionID("Zone-Audio 2", (sender as ComboBox).Text);
+                // As the picker opens, CellClick calls this with the row's own function; that
+                // call keeps parameters 2 and 3, which are rebuilt only for another function.
+                if (dgvCommand.CurrentRow.Cells["colParameter1ID"].Value.ToString() == index.ToString())
+                {
+                    return;
+                }
                 dgvCommand.CurrentRow.Cells["colParameter1"].Value = (sender as ComboBox).Text;
                 dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = index.ToString();
                 // Parameter 3 is cleared first so a value left by the previous function is not
@@ -2764,17 +2810,22 @@ namespace SmartHotel
                 }
                 int tmp = -1;
                 int index = clsVariable.Func.GetKeyFunctionID("Play List/Radio Channel", (sender as ComboBox).Text);
+                // The row's item is unchanged when CellClick calls this as the picker opens; then
+                // a number typed into parameter 3 stays.
+                if (dgvCommand.CurrentRow.Cells["colParameter2ID"].Value.ToString() != index.ToString())
+                {
+                    dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = "255";
+                    dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = "255";
+                    dgvCommand.CurrentRow.Cells["colParameter3"].Value = "N/A";
+                }
                 dgvCommand.CurrentRow.Cells["colParameter2"].Value = (sender as ComboBox).Text;
                 dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = index.ToString();
-                dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = "255";
-                dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = "255";
-                dgvCommand.CurrentRow.Cells["colParameter3"].Value = "N/A";
                 // These two list items carry a number in parameter 3; the other items leave it at
                 // 255/N/A.
                 if (index == 3 || index == 6)
                 {
-                    // Parameter 3 was set to "N/A" just above, so the parse yields 0 and these
-                    // items start with parameter 3 = 1 (high 0, low 1).
+                    // A newly picked item finds "N/A", so the parse yields 0 and it starts with
+                    // parameter 3 = 1 (high 0, low 1).
                     int.TryParse(dgvCommand.CurrentRow.Cells["colParameter3"].Value.ToString(), out tmp);
                     if (tmp == -1 || tmp == 0)
                     {
@@ -2784,7 +2835,7 @@ namespace SmartHotel
                     }
                     else
                     {
-                        dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = (tmp * 256).ToString();
+                        dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = (tmp / 256).ToString();
                         dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = (tmp % 256).ToString();
                         dgvCommand.CurrentRow.Cells["colParameter3"].Value = tmp.ToString();
                     }
@@ -3753,6 +3804,10 @@ namespace SmartHotel
             }
             catch (Exception ex)
             {
+                // A row that fails leaves the grid usable, so it can be corrected and saved again.
+                this.prgCommand.Visible = false;
+                this.Cursor = Cursors.Default;
+                this.grpMoodSettings.Enabled = true;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -8,6 +8,12 @@ namespace SmartHotel
     {
         #region == Bedside Control ==
         /// <summary>
+        /// The mode checked on each tab, by tab index (the General tab has none); the designer
+        /// checks mode 1 on every tab.
+        /// </summary>
+        private byte[] modeNos = { 1, 1, 1, 1, 1, 1 };
+
+        /// <summary>
         /// Single Control
         /// </summary>
         /// <param name="sender">object</param>
@@ -29,9 +35,9 @@ namespace SmartHotel
                     {
                         case "DND":
                             {
-                                // modeNo is a single field shared by all tabs. It keeps the number
-                                // of the last clicked button, whichever tab that button was on,
-                                // and ReadCommand and the settings dialog use it as is.
+                                // modeNo is the number of the button checked on the shown tab,
+                                // which ReadCommand and the settings dialog use; modeNos keeps
+                                // each tab's for when that tab is shown again.
                                 modeNo = 1;
 
                                 // Red marks the chosen button of the group. The designer starts
@@ -196,6 +202,7 @@ namespace SmartHotel
                             }
                             break;
                     }
+                    modeNos[tcBedside.SelectedIndex] = modeNo;
                     #endregion
 
                     #region == Read Info ==
@@ -253,12 +260,12 @@ namespace SmartHotel
         /// <param name="mode">string</param>
         void ReadCommand(string mode)
         {
+            ProgressBar prg = null;
             try
             {
                 #region == Controls ==
                 TextBox txtFrom = null;
                 TextBox txtTo = null;
-                ProgressBar prg = null;
                 DataGridView dgv = null;
                 UInt16 operateCode = 0;
                 // mode must be one of the five tab names. Any other value leaves the controls
@@ -382,6 +389,10 @@ namespace SmartHotel
             }
             catch (Exception ex)
             {
+                // A failed parse or send unlocks the form as the end of the reads does.
+                prg.Visible = false;
+                tcBedside.Enabled = true;
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -419,6 +430,7 @@ namespace SmartHotel
                     // the grid the dialog passes back.
                     frm.MoodSettings += new frmBedsideSettings.MoodSettingsHandle(MoodSettings);
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             catch (Exception ex)
@@ -474,6 +486,7 @@ namespace SmartHotel
         {
             try
             {
+                modeNo = modeNos[tcBedside.SelectedIndex];
             }
             catch (Exception ex)
             {

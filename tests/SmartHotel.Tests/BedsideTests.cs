@@ -45,6 +45,14 @@ namespace SmartHotel.Tests
             picker.SelectedIndex = picker.Items.IndexOf(item);
         }
 
+        private static void TypeCell(DataGridView grid, int row, string column, string text)
+        {
+            Ui.ClickCell(grid, row, column);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         private static void PickType(DataGridView grid, int row, string type)
         {
             Ui.ClickCell(grid, row, "colType");
@@ -143,10 +151,14 @@ namespace SmartHotel.Tests
                 {
                     DataGridView rows = Ui.Find<DataGridView>(settings, "dgvCommand");
                     PickType(rows, 0, "Switch ON/OFF");
-                    Ui.ClickCell(rows, 0, "colParameter1");
-                    rows.BeginEdit(true);
-                    rows.EditingControl.Text = "4";
-                    rows.EndEdit();
+                    // A subnet ID beyond a byte fails the save; the dialog stays usable to correct it.
+                    string subnetID = rows.Rows[0].Cells["colSubnetID"].Value.ToString();
+                    TypeCell(rows, 0, "colSubnetID", "300");
+                    Ui.Click(settings, "btnSave");
+                    Assert.Equal(new object[] { true, Cursors.Default, false }, new object[] {
+                        Ui.Find<GroupBox>(settings, "grpMoodSettings").Enabled, settings.Cursor, Ui.Find<ProgressBar>(settings, "prgCommand").Visible });
+                    TypeCell(rows, 0, "colSubnetID", subnetID);
+                    TypeCell(rows, 0, "colParameter1", "4");
                     Ui.ClickCell(rows, 0, "colParameter2");
                     Pick(rows, "On");
 
@@ -160,22 +172,37 @@ namespace SmartHotel.Tests
 
                     // Treble's reduce/raise choice travels in parameter 3's low byte (S6).
                     PickType(rows, 2, "Zone-Audio 2");
+                    // A list number typed into parameter 3 stays when the list picker opens again.
+                    Ui.ClickCell(rows, 2, "colParameter1");
+                    Pick(rows, "Playlist/Radio Channel");
+                    Ui.ClickCell(rows, 2, "colParameter2");
+                    Pick(rows, "List No.");
+                    TypeCell(rows, 2, "colParameter3", "300");
+                    Ui.ClickCell(rows, 2, "colParameter2");
+                    Assert.Equal(new[] { "300", "1", "44" }, new[] { "", "ID_High", "ID_Low" }.Select(c => rows.Rows[2].Cells["colParameter3" + c].Value.ToString()));
                     Ui.ClickCell(rows, 2, "colParameter1");
                     Pick(rows, "Volume Control");
                     Ui.ClickCell(rows, 2, "colParameter2");
                     Pick(rows, "Treble");
                     Ui.ClickCell(rows, 2, "colParameter3");
                     Pick(rows, "Raise VOL");
+                    // Opening the function picker again keeps them.
+                    Ui.ClickCell(rows, 2, "colParameter1");
                     Ui.ClickCell(rows, 2, "colSubnetID");
 
                     edited = rows.Rows.Cast<DataGridViewRow>().Select(row => Texts(row, "")).ToArray();
                     Ui.Click(settings, "btnSave");
                 });
                 Assert.Null(failure);
-                Assert.Equal(new[] { "Successfully!" }, dialogs.Texts);
+                Assert.Equal(new[] { Assert.Throws<OverflowException>(() => byte.Parse("300")).Message, "Successfully!" }, dialogs.Texts);
                 Assert.Equal(new[] { "Switch ON/OFF", "4(Switch no.)", "On(Switch Status)", "N/A" }, edited[0]);
                 Assert.Equal(new[] { "Panel Control", "Backlight Step Time", "40(Intensity %)", "N/A" }, edited[1]);
                 Assert.Equal(new[] { "Zone-Audio 2", "Volume Control", "Treble", "Raise VOL" }, edited[2]);
+                // Light's Read stays its mode after a mode is picked on another tab.
+                tabs.SelectedTab = tabs.TabPages["tpService"];
+                Type(frm, "txtCommand_To_Service", "1");
+                Ui.Find<RadioButton>(frm, "rdoDND").PerformClick();
+                tabs.SelectedTab = tabs.TabPages["tpLight"];
                 Ui.Click(frm, "btnRead_Light");
                 Assert.Equal(edited, grid.Rows.Cast<DataGridViewRow>().Select(row => Texts(row, "_Light")).ToArray());
 
@@ -242,8 +269,16 @@ namespace SmartHotel.Tests
                 Ui.Click(frm, "btnSave_Service");
                 Type(frm, "txtSubnetID_Climate", "");
                 Ui.Click(frm, "btnSave_Climate");
+                // A read that fails unlocks the form.
+                TabControl tabs = Ui.Find<TabControl>(frm, "tcBedside");
+                tabs.SelectedTab = tabs.TabPages["tpLight"];
+                Type(frm, "txtSubnetID", "");
+                Ui.Click(frm, "btnRead_Light");
+                Assert.Equal(new object[] { true, Cursors.Default, false }, new object[] {
+                    tabs.Enabled, frm.Cursor, Ui.Find<ProgressBar>(frm, "prgCommand_Light").Visible });
                 Ui.Wait(200);
-                Assert.Equal(new[] { "Subnet ID or Device ID can not be null!", "Subnet ID or Device ID can not be null!" }, dialogs.Texts);
+                Assert.Equal(new[] { "Subnet ID or Device ID can not be null!", "Subnet ID or Device ID can not be null!",
+                    Assert.Throws<FormatException>(() => byte.Parse("")).Message }, dialogs.Texts);
 
                 Type(frm, "txtSubnetID", "0");
                 Type(frm, "txtDeviceID", "255");

@@ -215,15 +215,28 @@ namespace SmartHotel.Tests
                     Ui.Find<TextBox>(frm, "txtMood_From").Text = "1";
                     Ui.Find<TextBox>(frm, "txtMood_To").Text = "";
                     Ui.Click(frm, "btnRead_Mood");
+                    Ui.Find<TextBox>(frm, "txtMood_To").Text = "1";
+                    Ui.Find<TextBox>(frm, "txtCommand_To").Text = "1";
+                    Ui.Click(frm, "btnRead_Mood");
                     Select(frm, "tcAUXPower", "tabPage3");
                     Ui.Find<DateTimePicker>(frm, "dtpShutDown").Value = DateTime.Parse("19:00:00");
                     Ui.Find<DateTimePicker>(frm, "dtpCheckPIR").Value = DateTime.Parse("00:05:00");
                     Ui.Wait(200);
                     Assert.Equal("18:12:15", Ui.Find<DateTimePicker>(frm, "dtpShutDown").Value.ToString("HH:mm:ss"));
                     Assert.Equal("04:15", Ui.Find<DateTimePicker>(frm, "dtpCheckPIR").Value.ToString("mm:ss"));
+
+                    // With no device ID, Save All and a command read give the message; the read unlocks the form.
+                    Ui.Find<TextBox>(frm, "txtDeviceID").Text = "";
+                    Ui.Click(frm, "btnSaveAll");
+                    Select(frm, "tcAUXPower", "tabPage2");
+                    DataGridView dgvCommand = Ui.Find<DataGridView>(frm, "dgvCommand");
+                    int height = dgvCommand.Height;
+                    Ui.Click(frm, "btnRead_Command");
+                    Assert.Equal(new object[] { true, Cursors.Default, false, height }, new object[] {
+                        Ui.Find<TabControl>(frm, "tcAUXPower").Enabled, frm.Cursor, Ui.Find<ProgressBar>(frm, "prgCommand").Visible, dgvCommand.Height });
                 }
                 Assert.Equal(new[] { "Please input a valid number and the range of 5 to 254!", "The value of \"Mood from\" can not be null!",
-                    "The value of \"Mood to\" can not be null!", "Maximal value is 18:12:15(hh:mm:ss)!", "Maximal value is 4:15(mm:ss)!" }, dialogs.Texts);
+                    "The value of \"Mood to\" can not be null!", "Maximal value is 18:12:15(hh:mm:ss)!", "Maximal value is 4:15(mm:ss)!", format, format }, dialogs.Texts);
             }
         }
     }
