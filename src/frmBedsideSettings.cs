@@ -2168,8 +2168,8 @@ namespace SmartHotel
         }
 
         /// <summary>
-        /// Stores the Panel Control function in parameter 1, then rebuilds parameter 2 (and, for
-        /// Empty, parameter 3) for that function. For picker-based functions, parameter 2 comes
+        /// Stores a newly picked Panel Control function in parameter 1, then rebuilds parameter 2
+        /// (and, for Empty, parameter 3) for it. For picker-based functions, parameter 2 comes
         /// from the second picker's current item, which it keeps from its last use.
         /// </summary>
         private void cboPanelControl_SelectedIndexChanged(object sender, EventArgs e)
@@ -2179,6 +2179,11 @@ namespace SmartHotel
                 int tmp = -1;
                 int index = clsVariable.Func.GetKeyFunctionID("Panel Control", (sender as ComboBox).Text);
                 string tmpValue = string.Empty;
+                // As with Zone-Audio 2, the call made as the picker opens keeps parameter 2.
+                if (dgvCommand.CurrentRow.Cells["colParameter1ID"].Value.ToString() == index.ToString())
+                {
+                    return;
+                }
 
                 dgvCommand.CurrentRow.Cells["colParameter1"].Value = (sender as ComboBox).Text;
                 dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = index.ToString();

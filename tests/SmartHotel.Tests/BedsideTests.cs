@@ -162,8 +162,19 @@ namespace SmartHotel.Tests
                     Ui.ClickCell(rows, 0, "colParameter2");
                     Pick(rows, "On");
 
+                    // An AC mode stays when its function picker opens again after another row's pick.
+                    foreach (int row in new[] { 1, 2 })
+                    {
+                        PickType(rows, row, "Panel Control");
+                        Ui.ClickCell(rows, row, "colParameter1");
+                        Pick(rows, "AC Mode");
+                        Ui.ClickCell(rows, row, "colParameter2");
+                        Pick(rows, row == 1 ? "Heat" : "Fan");
+                    }
+                    Ui.ClickCell(rows, 1, "colParameter1");
+                    Assert.Equal("Heat(Mode)", rows.Rows[1].Cells["colParameter2"].Value);
+
                     // Backlight Step Time keeps its value when its function is picked again (S5).
-                    PickType(rows, 1, "Panel Control");
                     Ui.ClickCell(rows, 1, "colParameter1");
                     Pick(rows, "Backlight Step Time");
                     Ui.ClickCell(rows, 1, "colParameter2");
