@@ -48,9 +48,7 @@ namespace SmartHotel.Tests
         private static void TypeCell(DataGridView grid, int row, string column, string text)
         {
             Ui.ClickCell(grid, row, column);
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
+            Ui.Edit(grid, row, column, text);
         }
 
         private static void PickType(DataGridView grid, int row, string type)

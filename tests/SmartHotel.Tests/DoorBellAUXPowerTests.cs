@@ -28,12 +28,6 @@ namespace SmartHotel.Tests
             return frm;
         }
 
-        private static void Select(Form frm, string tabControl, string page)
-        {
-            TabControl tc = Ui.Find<TabControl>(frm, tabControl);
-            tc.SelectedTab = tc.TabPages.Cast<TabPage>().First(p => p.Name == page);
-        }
-
         [Fact]
         public void DoorBellSettingsAreWrittenAndReadBack()
         {
@@ -48,12 +42,12 @@ namespace SmartHotel.Tests
                     Ui.Find<CheckBox>(frm, "chkEnableOrDisable").Checked = true;
                     Ui.Click(frm, "btnSave_Card");
 
-                    Select(frm, "tabControl1", "tabPage2");
+                    Ui.SelectTab(frm, "tabControl1", "tabPage2");
                     Ui.Find<RadioButton>(frm, "rdoDryContact1_NO").Checked = true;
                     Ui.Find<RadioButton>(frm, "rdoDryContact2_NC").Checked = true;
                     Ui.Click(frm, "btnSave_DryContact");
 
-                    Select(frm, "tabControl1", "tabPage3");
+                    Ui.SelectTab(frm, "tabControl1", "tabPage3");
                     Ui.Find<CheckBox>(frm, "chkInsideRelay").Checked = true;
                     Ui.Find<NumericUpDown>(frm, "nudInsideRelay").Value = 7;
                     Ui.Find<CheckBox>(frm, "chkOutsideRelay").Checked = true;
@@ -63,7 +57,7 @@ namespace SmartHotel.Tests
                     Ui.Find<NumericUpDown>(frm, "nudChannelNO").Value = 5;
                     Ui.Click(frm, "btnSave_DoorLock");
 
-                    Select(frm, "tabControl1", "tabPage4");
+                    Ui.SelectTab(frm, "tabControl1", "tabPage4");
                     Ui.Find<RadioButton>(frm, "rdoOutsideRelay").Checked = true;
                     Ui.Find<NumericUpDown>(frm, "nudTimesOfDingDong").Value = 3;
                     Ui.Find<NumericUpDown>(frm, "nudSubnetID_DingDong").Value = 6;
@@ -108,7 +102,7 @@ namespace SmartHotel.Tests
             {
                 using (frmAUXPower frm = Open(() => new frmAUXPower("AUX62"), 203, 62))
                 {
-                    Select(frm, "tcAUXPower", "tabPage3");
+                    Ui.SelectTab(frm, "tcAUXPower", "tabPage3");
                     Ui.Find<RadioButton>(frm, "rdoDoorBell_Disconnect").Checked = true;
                     Ui.Find<RadioButton>(frm, "rdoDoorAccess_Connect").Checked = true;
                     Ui.Find<RadioButton>(frm, "rdoExistsPIR_Disconnect").Checked = true;
@@ -139,7 +133,7 @@ namespace SmartHotel.Tests
             using (Dialogs dialogs = new Dialogs())
             using (frmAUXPower frm = Open(() => new frmAUXPower("AUX63"), 203, 63))
             {
-                Select(frm, "tcAUXPower", "tabPage2");
+                Ui.SelectTab(frm, "tcAUXPower", "tabPage2");
                 Ui.Find<TextBox>(frm, "txtMood_From").Text = "1";
                 Ui.Find<TextBox>(frm, "txtMood_To").Text = "2";
                 Ui.Find<TextBox>(frm, "txtCommand_From").Text = "1";
@@ -170,10 +164,7 @@ namespace SmartHotel.Tests
                     string[] values = { "1", "2", "88", "3", "1", "0", "5", "7" };
                     for (int i = 0; i < columns.Length; i++)
                     {
-                        grid.CurrentCell = grid.Rows[0].Cells[columns[i]];
-                        grid.BeginEdit(true);
-                        grid.EditingControl.Text = values[i];
-                        grid.EndEdit();
+                        Ui.Edit(grid, 0, columns[i], values[i]);
                     }
                     Ui.Click(dlg, "btnSave");
                 }))
@@ -198,7 +189,7 @@ namespace SmartHotel.Tests
                 using (frmDoorBell frm = Open(() => new frmDoorBell("DB64"), 203, 64))
                 {
                     Ui.Find<TextBox>(frm, "txtSubnetID").Text = "";
-                    Select(frm, "tabControl1", "tabPage3");
+                    Ui.SelectTab(frm, "tabControl1", "tabPage3");
                     Ui.Click(frm, "btnSave_DoorLock");
                     Ui.Wait(200);
                 }
@@ -209,7 +200,7 @@ namespace SmartHotel.Tests
                 {
                     Ui.Find<TextBox>(frm, "txtDelayTime").Text = "";
                     Ui.Click(frm, "btnSave_DelayTime");
-                    Select(frm, "tcAUXPower", "tabPage2");
+                    Ui.SelectTab(frm, "tcAUXPower", "tabPage2");
                     Ui.Find<TextBox>(frm, "txtMood_From").Text = "";
                     Ui.Click(frm, "btnRead_Mood");
                     Ui.Find<TextBox>(frm, "txtMood_From").Text = "1";
@@ -218,7 +209,7 @@ namespace SmartHotel.Tests
                     Ui.Find<TextBox>(frm, "txtMood_To").Text = "1";
                     Ui.Find<TextBox>(frm, "txtCommand_To").Text = "1";
                     Ui.Click(frm, "btnRead_Mood");
-                    Select(frm, "tcAUXPower", "tabPage3");
+                    Ui.SelectTab(frm, "tcAUXPower", "tabPage3");
                     Ui.Find<DateTimePicker>(frm, "dtpShutDown").Value = DateTime.Parse("19:00:00");
                     Ui.Find<DateTimePicker>(frm, "dtpCheckPIR").Value = DateTime.Parse("00:05:00");
                     Ui.Wait(200);
@@ -228,7 +219,7 @@ namespace SmartHotel.Tests
                     // With no device ID, Save All and a command read give the message; the read unlocks the form.
                     Ui.Find<TextBox>(frm, "txtDeviceID").Text = "";
                     Ui.Click(frm, "btnSaveAll");
-                    Select(frm, "tcAUXPower", "tabPage2");
+                    Ui.SelectTab(frm, "tcAUXPower", "tabPage2");
                     DataGridView dgvCommand = Ui.Find<DataGridView>(frm, "dgvCommand");
                     int height = dgvCommand.Height;
                     Ui.Click(frm, "btnRead_Command");

@@ -58,26 +58,6 @@ namespace SmartHotel.Tests
         }
 
         /// <summary>
-        /// Edits a cell as a user does: the editor opens, takes the value and closes.
-        /// </summary>
-        private static void Edit(DataGridView grid, int row, string column, string value)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            ComboBox combo = grid.EditingControl as ComboBox;
-            if (combo != null)
-            {
-                combo.SelectedItem = value;
-            }
-            else
-            {
-                grid.EditingControl.Text = value;
-            }
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-        }
-
-        /// <summary>
         /// Edits the grid's new row, then clicks Save.
         /// </summary>
         private static void AddRow(Form frm, string grid, string save, params string[] columnsAndValues)
@@ -86,7 +66,7 @@ namespace SmartHotel.Tests
             int row = dgv.Rows.Count - 1;
             for (int i = 0; i < columnsAndValues.Length; i += 2)
             {
-                Edit(dgv, row, columnsAndValues[i], columnsAndValues[i + 1]);
+                Ui.Edit(dgv, row, columnsAndValues[i], columnsAndValues[i + 1]);
             }
             Ui.Click(frm, save);
         }

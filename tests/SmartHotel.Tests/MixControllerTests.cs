@@ -20,11 +20,6 @@ namespace SmartHotel.Tests
             return frm;
         }
 
-        private static void SelectTab(Control frm, string tabControl, string page)
-        {
-            Ui.Find<TabControl>(frm, tabControl).SelectedTab = Ui.Find<TabPage>(frm, page);
-        }
-
         /// <summary>
         /// A click on a grid cell: the form places its editor over the cell.
         /// </summary>
@@ -41,7 +36,7 @@ namespace SmartHotel.Tests
             using (Dialogs dialogs = new Dialogs())
             using (frmMixController frm = Open(61, 1))
             {
-                SelectTab(frm, "tcMixController", "tpChannel");
+                Ui.SelectTab(frm, "tcMixController", "tpChannel");
                 DataGridView grid = Ui.Find<DataGridView>(frm, "dgvChannel");
                 Ui.Click(frm, "btnLoadType_Channel");
                 grid.Rows[1].Cells["colLoadType"].Value = "Dimmer";
@@ -64,7 +59,7 @@ namespace SmartHotel.Tests
             {
                 Ui.Find<TextBox>(frm, "txtScene_From").Text = "2";
                 Ui.Find<TextBox>(frm, "txtScene_To").Text = "2";
-                SelectTab(frm, "tcMixController", "tpScene");
+                Ui.SelectTab(frm, "tcMixController", "tpScene");
                 DataGridView scenes = Ui.Find<DataGridView>(frm, "dgvScene");
                 DataGridView channels = Ui.Find<DataGridView>(frm, "dgvScene_Channel");
 
@@ -91,8 +86,8 @@ namespace SmartHotel.Tests
             using (Dialogs dialogs = new Dialogs())
             using (frmMixController frm = Open(61, 3))
             {
-                SelectTab(frm, "tcMixController", "tpHVAC");
-                SelectTab(frm, "tcHVAC", "tpACControl");
+                Ui.SelectTab(frm, "tcMixController", "tpHVAC");
+                Ui.SelectTab(frm, "tcHVAC", "tpACControl");
                 CheckBox power = Ui.Find<CheckBox>(frm, "chkPowerOn");
                 ComboBox mode = Ui.Find<ComboBox>(frm, "cboMode_ACControl");
                 ComboBox fan = Ui.Find<ComboBox>(frm, "cboFANSpeed_ACControl");
@@ -128,7 +123,7 @@ namespace SmartHotel.Tests
             using (frmMixController frm = Open(61, 4))
             {
                 Ui.Find<TextBox>(frm, "txtScene_To").Text = "1";
-                SelectTab(frm, "tcMixController", "tpScene");
+                Ui.SelectTab(frm, "tcMixController", "tpScene");
                 Ui.Click(frm, "btnSceneResume");
                 Ui.Find<ComboBox>(frm, "cboResumeMode").SelectedIndex = 1;
                 Ui.Find<TextBox>(frm, "txtSceneNo").Text = "";
@@ -137,7 +132,7 @@ namespace SmartHotel.Tests
                 Ui.Click(frm, "btnSave_Resume");
                 Assert.True(Ui.Find<Button>(frm, "btnSceneResume").Visible);
 
-                SelectTab(frm, "tcMixController", "tpGeneral");
+                Ui.SelectTab(frm, "tcMixController", "tpGeneral");
                 Ui.Find<TextBox>(frm, "txtSubnetID").Text = "";
                 Ui.Click(frm, "btnSave_Address");
                 Ui.Wait(200);
@@ -154,7 +149,7 @@ namespace SmartHotel.Tests
             {
                 Ui.Find<TextBox>(frm, "txtScene_From").Text = "254";
                 Ui.Find<TextBox>(frm, "txtScene_To").Text = "255";
-                SelectTab(frm, "tcMixController", "tpScene");
+                Ui.SelectTab(frm, "tcMixController", "tpScene");
                 Ui.Click(frm, "btnRemark_Scene");
                 Ui.Click(frm, "btnCancel_Scene");
                 Ui.Wait(200);
@@ -175,7 +170,7 @@ namespace SmartHotel.Tests
             {
                 TabControl tabs = Ui.Find<TabControl>(frm, "tcMixController");
                 Ui.Find<TextBox>(frm, "txtScene_To").Text = "";
-                SelectTab(frm, "tcMixController", "tpScene");
+                Ui.SelectTab(frm, "tcMixController", "tpScene");
                 Assert.True(tabs.Enabled && frm.Cursor == Cursors.Default);
                 Ui.Click(frm, "btnStatus_Scene");
                 Ui.Click(frm, "btnSave_Scene");

@@ -82,6 +82,31 @@ namespace SmartHotel.Tests
         }
 
         /// <summary>
+        /// Edits a cell as a user does: the editor opens, takes the value and closes.
+        /// </summary>
+        public static void Edit(DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ComboBox combo = grid.EditingControl as ComboBox;
+            if (combo != null)
+            {
+                combo.SelectedItem = value;
+            }
+            else
+            {
+                grid.EditingControl.Text = value;
+            }
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
+
+        public static void SelectTab(Control form, string tabControl, string page)
+        {
+            Find<TabControl>(form, tabControl).SelectedTab = Find<TabPage>(form, page);
+        }
+
+        /// <summary>
         /// Keeps the message loop running, so replies and timers are handled.
         /// </summary>
         public static void Wait(int milliseconds)
