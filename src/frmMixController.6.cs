@@ -9,7 +9,7 @@ namespace SmartHotel
 {
     partial class frmMixController
     {
-        private sealed partial class DeviceRemark
+        private sealed partial class ReplyDispatcher
         {
             /// <summary>
             /// Routes one reply from the controller by its operate code and updates the owning

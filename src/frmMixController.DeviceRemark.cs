@@ -2,7 +2,7 @@ namespace SmartHotel
 {
     partial class frmMixController
     {
-        private sealed partial class DeviceRemark
+        private sealed partial class ReplyDispatcher
         {
             /// <summary>
             /// One reply from the controller as DataArrival received it, with the form it is for.
@@ -21,7 +21,7 @@ namespace SmartHotel
             private string remark = "";
             private string mac = "";
 
-            public DeviceRemark(ReplyPacket packet)
+            public ReplyDispatcher(ReplyPacket packet)
             {
                 Packet = packet;
             }

@@ -574,7 +574,7 @@ namespace SmartHotel
 		{
 			try
 			{
-				DeviceRemark.ReplyPacket packet = new DeviceRemark.ReplyPacket();
+				ReplyDispatcher.ReplyPacket packet = new ReplyDispatcher.ReplyPacket();
 				packet.Owner = this;
 				packet.operateCode = operateCode;
 				packet.lenOfAddtional = lenOfAddtional;
@@ -586,7 +586,7 @@ namespace SmartHotel
                 this.Invoke(new MethodInvoker(
 		delegate()
 		{
-						new DeviceRemark(packet).Dispatch();
+						new ReplyDispatcher(packet).Dispatch();
 				}));
 			}
 			catch
