@@ -460,8 +460,8 @@ namespace SmartHotel
         {
             try
             {
-                Byte num = 0;
-                Byte num2 = 0;
+                Byte speedNum = 0;
+                Byte modeNum = 0;
 
                 clsVariable.UDP.addtional = new Byte[10];
                 clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
@@ -471,109 +471,109 @@ namespace SmartHotel
 
                 if (chkAuto_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num++;
+                    speedNum++;
                 }
 
                 if (chkHigh_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num++;
+                    speedNum++;
                 }
 
                 if (chkMedium_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num++;
+                    speedNum++;
                 }
 
                 if (chkLow_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num++;
+                    speedNum++;
                 }
 
-                clsVariable.UDP.addtional[0] = num;
+                clsVariable.UDP.addtional[0] = speedNum;
 
-                // num is reused as the write position. The speed codes start right after the count
+                // speedNum is reused as the write position. The speed codes start right after the count
                 // byte, at index 1.
-                num = 1;
+                speedNum = 1;
 
                 if (chkAuto_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num] = 0;
-                    num++;
+                    clsVariable.UDP.addtional[speedNum] = 0;
+                    speedNum++;
                 }
 
                 if (chkHigh_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num] = 1;
-                    num++;
+                    clsVariable.UDP.addtional[speedNum] = 1;
+                    speedNum++;
                 }
 
                 if (chkMedium_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num] = 2;
-                    num++;
+                    clsVariable.UDP.addtional[speedNum] = 2;
+                    speedNum++;
                 }
 
                 if (chkLow_FANSpeed.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num] = 3;
-                    num++;
+                    clsVariable.UDP.addtional[speedNum] = 3;
+                    speedNum++;
                 }
 
                 if (chkCool_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num2++;
+                    modeNum++;
                 }
 
                 if (chkHeat_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num2++;
+                    modeNum++;
                 }
 
                 if (chkFAN_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num2++;
+                    modeNum++;
                 }
 
                 if (chkAuto_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    num2++;
+                    modeNum++;
                 }
 
-                clsVariable.UDP.addtional[5] = num2;
+                clsVariable.UDP.addtional[5] = modeNum;
 
-                // num2 is reused as the write position for the mode codes, starting after the mode
+                // modeNum is reused as the write position for the mode codes, starting after the mode
                 // count at index 5. It can reach at most index 9, which fits the 10-byte buffer.
-                num2 = 6;
+                modeNum = 6;
 
                 if (chkCool_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num2] = 0;
-                    num2++;
+                    clsVariable.UDP.addtional[modeNum] = 0;
+                    modeNum++;
                 }
 
                 if (chkHeat_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num2] = 1;
-                    num2++;
+                    clsVariable.UDP.addtional[modeNum] = 1;
+                    modeNum++;
                 }
 
                 if (chkFAN_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num2] = 2;
-                    num2++;
+                    clsVariable.UDP.addtional[modeNum] = 2;
+                    modeNum++;
                 }
 
                 if (chkAuto_Mode.CheckState == System.Windows.Forms.CheckState.Checked)
                 {
-                    clsVariable.UDP.addtional[num2] = 3;
-                    num2++;
+                    clsVariable.UDP.addtional[modeNum] = 3;
+                    modeNum++;
                 }
 
                 clsVariable.Socket.Send();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception1.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -815,9 +815,9 @@ namespace SmartHotel
                 // Channels are numbered from 1 on the wire and from 0 in the grid. There are 15
                 // remark reads plus 5 bulk reads, so the progress bar needs a Maximum of at least
                 // 20 or the increment throws.
-                for (byte r2 = 1; r2 <= 15; r2++)
+                for (byte channelNo = 1; channelNo <= 15; channelNo++)
                 {
-                    ReadRemark_Channel(r2);
+                    ReadRemark_Channel(channelNo);
 
                     prgChannel.Value += 1;
                 }
@@ -1005,8 +1005,8 @@ namespace SmartHotel
                     clsVariable.UDP.addtional[i] = 32;
                 }
 
-                byte[] b = Encoding.ASCII.GetBytes(remark.Trim());
-                Array.Copy(b, 0, clsVariable.UDP.addtional, 1, Math.Min(b.Length, 20));
+                byte[] buffer = Encoding.ASCII.GetBytes(remark.Trim());
+                Array.Copy(buffer, 0, clsVariable.UDP.addtional, 1, Math.Min(buffer.Length, 20));
                 clsVariable.Socket.Send();
 
                 // There is only a short pause here because no reply is read back. It just spaces

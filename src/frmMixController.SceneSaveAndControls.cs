@@ -302,12 +302,12 @@ namespace SmartHotel
                         dgvScene.Columns["colRunningTime"].DefaultCellStyle.BackColor = Color.White;
                         for (int i = 0; i < dgvScene.Rows.Count; i++)
                         {
-                            string temp = dgvScene.Rows[i].Cells["colSceneNo"].Value.ToString();
+                            string sceneNo = dgvScene.Rows[i].Cells["colSceneNo"].Value.ToString();
                             // The two-character prefix is stripped only when "※" is at position 0,
                             // so rows that were not edited keep their number.
-                            if (temp.IndexOf("※") == 0)
+                            if (sceneNo.IndexOf("※") == 0)
                             {
-                                dgvScene.Rows[i].Cells["colSceneNo"].Value = temp.Substring(2, temp.Length - 2);
+                                dgvScene.Rows[i].Cells["colSceneNo"].Value = sceneNo.Substring(2, sceneNo.Length - 2);
                             }
                             dgvScene.Rows[i].Cells["colSceneNo"].Style.ForeColor = Color.Black;
                         }
@@ -358,8 +358,8 @@ namespace SmartHotel
                 }
                 // ASCII encoding turns non-ASCII characters into '?'. A trimmed remark longer than
                 // 20 bytes is cut at 20 bytes, as SaveRemark_Channel does.
-                byte[] temp = System.Text.Encoding.ASCII.GetBytes(remark.Trim());
-                Array.Copy(temp, 0, clsVariable.UDP.addtional, 2, Math.Min(temp.Length, 20));
+                byte[] buffer = System.Text.Encoding.ASCII.GetBytes(remark.Trim());
+                Array.Copy(buffer, 0, clsVariable.UDP.addtional, 2, Math.Min(buffer.Length, 20));
                 clsVariable.Socket.Send();
                 // The shared clsVariable.UDP fields are overwritten by the next call, and sends in
                 // loops are spaced 100 ms apart.
@@ -372,10 +372,10 @@ namespace SmartHotel
         }
 
         /// <summary>
-        /// Payload layout: 0x01, then the scene number, then the bytes of temp starting at offset
+        /// Payload layout: 0x01, then the scene number, then the bytes of sceneStatus starting at offset
         /// 2.
         /// </summary>
-        private void SaveStatus(byte sceneNo, byte[] temp)
+        private void SaveStatus(byte sceneNo, byte[] sceneStatus)
         {
             try
             {
@@ -388,7 +388,7 @@ namespace SmartHotel
 
                 clsVariable.UDP.addtional[0] = 0x01;
                 clsVariable.UDP.addtional[1] = sceneNo;
-                Array.Copy(temp, 0, clsVariable.UDP.addtional, 2, temp.Length);
+                Array.Copy(sceneStatus, 0, clsVariable.UDP.addtional, 2, sceneStatus.Length);
                 clsVariable.Socket.Send();
                 clsVariable.Func.Delay(100);
             }
