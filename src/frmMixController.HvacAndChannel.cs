@@ -402,10 +402,10 @@ namespace SmartHotel
 
                         if (tempType != 0xFF)
                         {
-                            // sn tells the reply handler which sensor slot the incoming
+                            // sensorNo tells the reply handler which sensor slot the incoming
                             // temperature belongs to. It must be set before each request, and the
                             // 200 ms wait keeps replies from overlapping.
-                            sn = 1;
+                            sensorNo = 1;
                             ReadTempValue(byte.Parse(txtSubnetID.Text.ToString()), byte.Parse(txtDeviceID.Text.ToString()));
                             clsVariable.Func.Delay(200);
 
@@ -414,14 +414,14 @@ namespace SmartHotel
                             // blanks to 0xFF.
                             if (chk2.CheckState == CheckState.Checked)
                             {
-                                sn = 2;
+                                sensorNo = 2;
                                 ReadTempValue(byte.Parse(txtSubnetID2.Text.ToString()), byte.Parse(txtDeviceID2.Text.ToString()));
                                 clsVariable.Func.Delay(200);
                             }
 
                             if (chk3.CheckState == CheckState.Checked)
                             {
-                                sn = 3;
+                                sensorNo = 3;
                                 ReadTempValue(byte.Parse(txtSubnetID3.Text.ToString()), byte.Parse(txtDeviceID3.Text.ToString()));
                                 clsVariable.Func.Delay(200);
                             }

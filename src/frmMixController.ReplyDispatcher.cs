@@ -365,9 +365,9 @@ namespace SmartHotel
                         }
                         break;
                     case 0xE3E8:
-                        // sn chooses which text box receives the reading, so it must be set before
+                        // sensorNo chooses which text box receives the reading, so it must be set before
                         // the matching request is sent; other values drop the reply.
-                        switch (Packet.Owner.sn)
+                        switch (Packet.Owner.sensorNo)
                         {
                             case 1:
                                 Packet.Owner.txtTempValue1.Text = Packet.addtional[1].ToString();

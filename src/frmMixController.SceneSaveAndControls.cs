@@ -489,23 +489,23 @@ namespace SmartHotel
 
                                 if (tempType != 0xFF)
                                 {
-                                    // sn is set before each ReadTempValue to tag which of the up
+                                    // sensorNo is set before each ReadTempValue to tag which of the up
                                     // to three sensors the reading belongs to. The first sensor
                                     // always uses the main subnet and device IDs.
-                                    sn = 1;
+                                    sensorNo = 1;
                                     ReadTempValue(byte.Parse(txtSubnetID.Text.ToString()), byte.Parse(txtDeviceID.Text.ToString()));
                                     clsVariable.Func.Delay(200);
                                     // The second and third sensors are read only when their check
                                     // boxes are ticked, each with its own subnet and device ID.
                                     if (chk2.CheckState == CheckState.Checked)
                                     {
-                                        sn = 2;
+                                        sensorNo = 2;
                                         ReadTempValue(byte.Parse(txtSubnetID2.Text.ToString()), byte.Parse(txtDeviceID2.Text.ToString()));
                                         clsVariable.Func.Delay(200);
                                     }
                                     if (chk3.CheckState == CheckState.Checked)
                                     {
-                                        sn = 3;
+                                        sensorNo = 3;
                                         ReadTempValue(byte.Parse(txtSubnetID3.Text.ToString()), byte.Parse(txtDeviceID3.Text.ToString()));
                                         clsVariable.Func.Delay(200);
                                     }

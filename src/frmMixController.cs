@@ -913,7 +913,7 @@ namespace SmartHotel
 		
 		private byte VAV = 0;
 
-		private byte sn = 1;
+		private byte sensorNo = 1;
 		private byte tempType = 0xFF;
 		private byte resumeMode = 0xFF;
 
