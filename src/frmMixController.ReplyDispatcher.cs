@@ -414,7 +414,7 @@ namespace SmartHotel
                             clsVariable.UDP.deviceID = byte.Parse(Packet.Owner.txtDeviceID.Text);
                             if (Packet.Owner.ModifyDeviceInfo != null)
                             {
-                                Packet.Owner.ModifyDeviceInfo(clsVariable.UDP.subnetID, clsVariable.UDP.deviceID, 5020, 1);
+                                Packet.Owner.ModifyDeviceInfo(clsVariable.UDP.subnetID, clsVariable.UDP.deviceID, (ushort)clsVariable.DeviceType.HOTEL_MIX_CONTROLLER, 1);
                             }
 
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

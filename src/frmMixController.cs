@@ -83,9 +83,9 @@ namespace SmartHotel
 						}
 					}
 					
-					// The device type code is passed in as an integer literal, so no quoting is
+					// The device type code is passed in as an integer, so no quoting is
 					// needed in the SQL.
-					sql = "SELECT fModel FROM DeviceType WHERE fDeviceType = " + Convert.ToInt32("5020");
+					sql = "SELECT fModel FROM DeviceType WHERE fDeviceType = " + Convert.ToInt32(clsVariable.DeviceType.HOTEL_MIX_CONTROLLER);
 					txtModel.Text = clsVariable.Database.ExecuteString(sql);
 					
 					clsVariable.Func.Delay(100);
