@@ -867,7 +867,7 @@ namespace SmartHotel
                 }
                 // Setting the numeric value raises its own ValueChanged, which writes the same
                 // value back. This sequence ends once the values match.
-                this.numeric_Dimmer.Value = (decimal)this.scroll_Dimmer.Value;
+                this.numeric_Dimmer.Value = this.scroll_Dimmer.Value;
             }
             catch (Exception err)
             {

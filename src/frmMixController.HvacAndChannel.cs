@@ -62,7 +62,7 @@ namespace SmartHotel
             try
             {
                 clsVariable.UDP.addtional = new Byte[7];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 58366;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -99,7 +99,7 @@ namespace SmartHotel
                 success = true;
 
                 clsVariable.UDP.addtional = new Byte[1];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 57634;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -251,7 +251,7 @@ namespace SmartHotel
                 success = false;
 
                 clsVariable.UDP.addtional = new Byte[1];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 57634;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -265,7 +265,7 @@ namespace SmartHotel
                 if (success)
                 {
                     clsVariable.UDP.addtional = new Byte[6];
-                    clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                    clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                     clsVariable.UDP.operateCode = 6402;
                     clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                     clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -464,7 +464,7 @@ namespace SmartHotel
                 Byte modeNum = 0;
 
                 clsVariable.UDP.addtional = new Byte[10];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 57638;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -589,7 +589,7 @@ namespace SmartHotel
                 // address bytes because it reads the device addressed by the subnet and device ID
                 // fields.
                 clsVariable.UDP.addtional = new Byte[12];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 398;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -863,7 +863,7 @@ namespace SmartHotel
             try
             {
                 clsVariable.UDP.addtional = new Byte[1];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 61454;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -887,7 +887,7 @@ namespace SmartHotel
             try
             {
                 clsVariable.UDP.addtional = new Byte[1];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 61462;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -907,7 +907,7 @@ namespace SmartHotel
             try
             {
                 clsVariable.UDP.addtional = new Byte[1];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 61462;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -994,7 +994,7 @@ namespace SmartHotel
             try
             {
                 clsVariable.UDP.addtional = new Byte[21];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 61456;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
@@ -1024,7 +1024,7 @@ namespace SmartHotel
             try
             {
                 clsVariable.UDP.addtional = new Byte[15];
-                clsVariable.UDP.lengthOfAddtional = (UInt16)clsVariable.UDP.addtional.Length;
+                clsVariable.UDP.lengthOfAddtional = clsVariable.UDP.addtional.Length;
                 clsVariable.UDP.operateCode = 61460;
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());

@@ -118,7 +118,7 @@ namespace SmartHotel
                         // Any delay above 180 is shown as 10 instead, which keeps the value inside
                         // what nud1314 is given to accept; the packet byte itself is overwritten.
                         if (Packet.addtional[1] > 180) Packet.addtional[1] = 10;
-                        Packet.Owner.nud1314.Value = (decimal)Packet.addtional[1];
+                        Packet.Owner.nud1314.Value = Packet.addtional[1];
                         break;
                     case 0xDC26:
                         Packet.Owner.sign = Packet.addtional[0] == 0xF8;
