@@ -167,9 +167,8 @@ namespace SmartHotel
                                 // is sent as an empty string.
                                 this.SaveRemark_Channel(byte.Parse((r.Cells["colChannelNo"].RowIndex + 1).ToString()), r.Cells["colRemark"].Value == null ? "" : r.Cells["colRemark"].Value.ToString());
                             }
-                            // The progress step uses integer division over 15 channels. For
-                            // example, with Maximum 100 each row adds 6, so the bar ends at 90
-                            // rather than 100.
+                            // The progress step uses integer division over 15 channels. With
+                            // Maximum 20 each row adds 1, so the bar ends at 15 rather than 20.
                             this.prgChannel.Value = (this.prgChannel.Maximum / 15) * (r.Index + 1);
                         }
                         this.prgChannel.Visible = false;

@@ -110,7 +110,7 @@ namespace SmartHotel
                                 SaveRemark_Channel((byte)(dr.Cells["colChannelNo_Scene"].RowIndex + 1), dr.Cells["colRemark_Scene_Channel"].Value == null ? "" : dr.Cells["colRemark_Scene_Channel"].Value.ToString());
                             }
                             // This assumes 15 channel rows and uses integer division. With Maximum
-                            // 100, each row adds 6, so the bar ends at 90.
+                            // 15, each row adds 1, so the bar ends at 15.
                             prgScene_Channel.Value = prgScene_Channel.Maximum / 15 * (dr.Index + 1);
                         }
                         prgScene_Channel.Visible = false;
