@@ -396,7 +396,7 @@ namespace SmartHotel
         /// Starts true so value changes raised before Load has finished filling the grid copy
         /// nothing across rows.
         /// </summary>
-        private bool pain = true;
+        private bool loading = true;
 
         /// <summary>
         /// One scroll bar, numeric box and time picker are shared by all rows and types. CellClick
@@ -489,9 +489,9 @@ namespace SmartHotel
                 // The lists are filled before any row is copied, so the Type column already holds
                 // its descriptions when the loaded Type text is put into its cells.
                 InitComboBox();
-                // pain stays true while rows are copied, so dgvCommand_CellValueChanged does not
+                // loading stays true while rows are copied, so dgvCommand_CellValueChanged does not
                 // copy the loaded values across rows through the sync boxes.
-                pain = true;
+                loading = true;
                 dgvCommand.Rows.Clear();
                 foreach (DataGridViewRow dgvR in dgv.Rows)
                 {
@@ -509,7 +509,7 @@ namespace SmartHotel
                         dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells[dgvC.Name.Substring(0, dgvC.Name.LastIndexOf("_"))].Value = dgvR.Cells[dgvC.Name].Value.ToString();
                     }
                 }
-                pain = false;
+                loading = false;
             }
             catch (Exception ex)
             {
@@ -3846,8 +3846,8 @@ namespace SmartHotel
         {
             try
             {
-                // pain blocks all copying while Load fills the grid.
-                if (!pain)
+                // loading blocks all copying while Load fills the grid.
+                if (!loading)
                 {
                     switch (dgvCommand.Columns[e.ColumnIndex].Name)
                     {
