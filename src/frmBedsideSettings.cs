@@ -3364,8 +3364,7 @@ namespace SmartHotel
                     byte typeID = byte.Parse(dgvCommand.CurrentRow.Cells["colTypeID"].Value.ToString());
                     byte parameter1ID = byte.Parse(dgvCommand.CurrentRow.Cells["colParameter1ID"].Value.ToString());
                     byte parameter2ID = byte.Parse(dgvCommand.CurrentRow.Cells["colParameter2ID"].Value.ToString());
-                    // seconds holds whichever number is being parsed, whatever the column means.
-                    int seconds = -1;
+                    int number = -1;
                     int high = 0;
                     int low = 0;
                     switch (dgvCommand.CurrentCell.OwningColumn.Name)
@@ -3382,64 +3381,64 @@ namespace SmartHotel
                                 case 19:
                                     // UVR Control parameter 1 is kept as a bare number with no
                                     // label, defaulting to 1.
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString();
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString();
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //All Switch Scene
                                 case 85:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
                                     // For example, typing 3 stores "3(Area no.)" with ID "3".
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Area no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Area no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //Switch Sequence
                                 case 86:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Area no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Area no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //Switch ON/OFF
                                 case 88:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Switch no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Switch no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //Dimming Scene
                                 case 89:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Channel No.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Channel No.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //Curtain ON/OFF
                                 case 92:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Switch no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Switch no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //SMS Control
                                 case 94:
@@ -3455,13 +3454,13 @@ namespace SmartHotel
                                     break;
                                 //Security Module
                                 case 102:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter1"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Area no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Area no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter1ID"].Value = number.ToString();
                                     break;
                                 //Zone-Audio 2
                                 case 103:
@@ -3481,25 +3480,25 @@ namespace SmartHotel
                                     break;
                                 //All Switch Scene
                                 case 85:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
                                         // Scene and sequence numbers default to 0, while area,
                                         // switch and channel numbers above default to 1.
-                                        seconds = 0;
+                                        number = 0;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Scene no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Scene no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = number.ToString();
                                     break;
                                 //Switch Sequence
                                 case 86:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 0;
+                                        number = 0;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Sequence no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Sequence no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = number.ToString();
                                     break;
                                 //Switch ON/OFF
                                 case 88:
@@ -3512,14 +3511,14 @@ namespace SmartHotel
                                     break;
                                 //SMS Control
                                 case 94:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 1;
+                                        number = 1;
                                     }
                                     // The SMS number is labelled "(No.)" and defaults to 1.
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(No.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(No.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = number.ToString();
                                     break;
                                 //Panel Control
                                 case 95:
@@ -3543,25 +3542,25 @@ namespace SmartHotel
                                         case 22:
                                             // These values are stored bare, without a label;
                                             // typing 25 stores "25" and ID "25".
-                                            int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out seconds);
-                                            if (seconds == -1)
+                                            int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out number);
+                                            if (number == -1)
                                             {
-                                                seconds = 1;
+                                                number = 1;
                                             }
-                                            dgvCommand.CurrentCell.Value = seconds.ToString();
-                                            dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = seconds.ToString();
+                                            dgvCommand.CurrentCell.Value = number.ToString();
+                                            dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = number.ToString();
                                             break;
                                     }
                                     break;
                                 //Scene Recall
                                 case 100:
-                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out seconds);
-                                    if (seconds == -1)
+                                    int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out number);
+                                    if (number == -1)
                                     {
-                                        seconds = 0;
+                                        number = 0;
                                     }
-                                    dgvCommand.CurrentCell.Value = seconds.ToString() + "(Scene no.)";
-                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = seconds.ToString();
+                                    dgvCommand.CurrentCell.Value = number.ToString() + "(Scene no.)";
+                                    dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = number.ToString();
                                     break;
                                 //PIR Sensor Scene Change
                                 case 101:
@@ -3575,13 +3574,13 @@ namespace SmartHotel
                                     // with a typed parameter 2.
                                     if (parameter1ID == 6)
                                     {
-                                        int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out seconds);
-                                        if (seconds == -1)
+                                        int.TryParse(dgvCommand.CurrentRow.Cells["colParameter2"].Value.ToString(), out number);
+                                        if (number == -1)
                                         {
-                                            seconds = 1;
+                                            number = 1;
                                         }
-                                        dgvCommand.CurrentCell.Value = seconds.ToString();
-                                        dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = seconds.ToString();
+                                        dgvCommand.CurrentCell.Value = number.ToString();
+                                        dgvCommand.CurrentRow.Cells["colParameter2ID"].Value = number.ToString();
                                     }
                                     break;
                             }
@@ -3641,24 +3640,24 @@ namespace SmartHotel
                                         case 3:
                                             if (parameter2ID == 3 || parameter2ID == 6)
                                             {
-                                                // If the typed value is -1, seconds becomes 0 and
+                                                // If the typed value is -1, number becomes 0 and
                                                 // both bytes stay 0.
-                                                int.TryParse(dgvCommand.CurrentRow.Cells["colParameter3"].Value.ToString(), out seconds);
-                                                if (seconds == -1)
+                                                int.TryParse(dgvCommand.CurrentRow.Cells["colParameter3"].Value.ToString(), out number);
+                                                if (number == -1)
                                                 {
-                                                    seconds = 0;
+                                                    number = 0;
                                                 }
                                                 else
                                                 {
                                                     // For example, 300 gives high 1 and low 44 (256 +
                                                     // 44). Values above 65535 give a high byte over 255,
                                                     // which byte.Parse rejects at save.
-                                                    high = seconds / 256;
-                                                    low = seconds % 256;
+                                                    high = number / 256;
+                                                    low = number % 256;
                                                 }
                                                 dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = high.ToString();
                                                 dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = low.ToString();
-                                                dgvCommand.CurrentRow.Cells["colParameter3"].Value = seconds.ToString();
+                                                dgvCommand.CurrentRow.Cells["colParameter3"].Value = number.ToString();
                                             }
                                             break;
                                         //Play Control
@@ -3683,19 +3682,19 @@ namespace SmartHotel
                                         case 6:
                                             // Same two-byte split as for the playlist number. An
                                             // empty or non-numeric entry gives 0 in both bytes.
-                                            int.TryParse(dgvCommand.CurrentRow.Cells["colParameter3"].Value.ToString(), out seconds);
-                                            if (seconds == -1)
+                                            int.TryParse(dgvCommand.CurrentRow.Cells["colParameter3"].Value.ToString(), out number);
+                                            if (number == -1)
                                             {
-                                                seconds = 0;
+                                                number = 0;
                                             }
                                             else
                                             {
-                                                high = seconds / 256;
-                                                low = seconds % 256;
+                                                high = number / 256;
+                                                low = number % 256;
                                             }
                                             dgvCommand.CurrentRow.Cells["colParameter3ID_High"].Value = high.ToString();
                                             dgvCommand.CurrentRow.Cells["colParameter3ID_Low"].Value = low.ToString();
-                                            dgvCommand.CurrentRow.Cells["colParameter3"].Value = seconds.ToString();
+                                            dgvCommand.CurrentRow.Cells["colParameter3"].Value = number.ToString();
                                             break;
                                     }
                                     break;
