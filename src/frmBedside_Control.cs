@@ -444,27 +444,27 @@ namespace SmartHotel
             try
             {
                 #region == Replace Type ==
-                DataGridView dgv_01 = null;
+                DataGridView dgvTarget = null;
                 switch (mode)
                 {
-                    case "Service": dgv_01 = dgvCommand_Service; break;
-                    case "Light": dgv_01 = dgvCommand_Light; break;
-                    case "Mood": dgv_01 = dgvCommand_Mood; break;
-                    case "Curtain": dgv_01 = dgvCommand_Curtain; break;
-                    case "Climate": dgv_01 = dgvCommand_Climate; break;
+                    case "Service": dgvTarget = dgvCommand_Service; break;
+                    case "Light": dgvTarget = dgvCommand_Light; break;
+                    case "Mood": dgvTarget = dgvCommand_Mood; break;
+                    case "Curtain": dgvTarget = dgvCommand_Curtain; break;
+                    case "Climate": dgvTarget = dgvCommand_Climate; break;
                 }
 
-                dgv_01.Rows.Clear();
+                dgvTarget.Rows.Clear();
                 foreach (DataGridViewRow row in dgv.Rows)
                 {
-                    dgv_01.Rows.Add(1);
+                    dgvTarget.Rows.Add(1);
                     foreach (DataGridViewColumn col in dgv.Columns)
                     {
                         // Columns are mapped by name plus "_" plus the mode, so the passed grid
                         // must use the names without the suffix. For example, "colCommandID" fills
                         // "colCommandID_Light" when mode is "Light". Every source cell needs a
                         // value, since ToString is called on it.
-                        dgv_01.Rows[dgv_01.Rows.Count - 1].Cells[col.Name + "_" + mode].Value = row.Cells[col.Name].Value.ToString();
+                        dgvTarget.Rows[dgvTarget.Rows.Count - 1].Cells[col.Name + "_" + mode].Value = row.Cells[col.Name].Value.ToString();
                     }
                 }
                 #endregion
