@@ -1119,11 +1119,11 @@ namespace SmartHotel
                 {
                     dgvMood.Rows.Add(1);
 
-                    foreach (DataGridViewColumn row in dgv.Columns)
+                    foreach (DataGridViewColumn col in dgv.Columns)
                     {
                         // Cells are copied by column name, so the returned grid must use the same
                         // column names. A null cell becomes an empty string.
-                        dgvMood.Rows[dgvMood.Rows.Count - 1].Cells[row.Name].Value = item.Cells[row.Name].Value == null ? "" : item.Cells[row.Name].Value.ToString();
+                        dgvMood.Rows[dgvMood.Rows.Count - 1].Cells[col.Name].Value = item.Cells[col.Name].Value == null ? "" : item.Cells[col.Name].Value.ToString();
                     }
 
                     // The default flag arrives as text, so only the string "True" greys the row.
@@ -1149,10 +1149,10 @@ namespace SmartHotel
                 {
                     dgvCommand.Rows.Add(1);
 
-                    foreach (DataGridViewColumn row in dgv.Columns)
+                    foreach (DataGridViewColumn col in dgv.Columns)
                     {
                         // Every cell is copied as text.
-                        dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells[row.Name].Value = item.Cells[row.Name].Value.ToString();
+                        dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells[col.Name].Value = item.Cells[col.Name].Value.ToString();
                     }
                 }
             }
