@@ -129,7 +129,7 @@ namespace SmartHotel
                 // no tag. The tag "Hollis" on the subnet ID box raises it to 255. The tag "Wren"
                 // on the mood and command range boxes lowers it to 10. The lower bound is always
                 // 1.
-                Byte value = 254;
+                Byte maxNumber = 254;
 
                 // The address can be saved only once a MAC has been read, because
                 // btnSave_Address_Click sends the MAC back together with the new address.
@@ -137,14 +137,14 @@ namespace SmartHotel
 
                 if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Hollis")
                 {
-                    value = 255;
+                    maxNumber = 255;
                 }
                 else if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Wren")
                 {
-                    value = 10;
+                    maxNumber = 10;
                 }
 
-                (sender as TextBox).Text = clsVariable.Func.ValidateNumberRange(result, 1, value, string.Empty, string.Empty, string.Empty);
+                (sender as TextBox).Text = clsVariable.Func.ValidateNumberRange(result, 1, maxNumber, string.Empty, string.Empty, string.Empty);
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
