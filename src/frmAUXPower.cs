@@ -855,8 +855,6 @@ namespace SmartHotel
         {
             try
             {
-                string result = (sender as TextBox).Text;
-
                 // The delay can be saved only once a MAC has been read.
                 btnSave_DelayTime.Enabled = txtMAC.Text.Trim() != "";
             }

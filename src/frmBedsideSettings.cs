@@ -379,7 +379,6 @@ namespace SmartHotel
         /// </summary>
         private DataGridView dgv;
 
-        private string sql = string.Empty;
         private string currentType = string.Empty;
         private string mode = string.Empty;
         /// <summary>
