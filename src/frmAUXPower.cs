@@ -320,9 +320,9 @@ namespace SmartHotel
                                 dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colCommandID"].Value = addtional[1].ToString();
                                 // A byte of 255 in the subnet, device or type position is shown as
                                 // 0.
-                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colSubnetID"].Value = (addtional[2] == 255 ? Convert.ToInt32(0) : addtional[2]).ToString();
-                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colDeviceID"].Value = (addtional[3] == 255 ? Convert.ToInt32(0) : addtional[3]).ToString();
-                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colTypeID"].Value = (addtional[4] == 255 ? Convert.ToInt32(0) : addtional[4]).ToString();
+                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colSubnetID"].Value = (addtional[2] == 255 ? 0 : addtional[2]).ToString();
+                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colDeviceID"].Value = (addtional[3] == 255 ? 0 : addtional[3]).ToString();
+                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colTypeID"].Value = (addtional[4] == 255 ? 0 : addtional[4]).ToString();
                                 dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colType"].Value = type;
                                 dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colParameter1ID"].Value = addtional[5].ToString();
                                 dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colParameter1"].Value = parameter1;
@@ -338,7 +338,7 @@ namespace SmartHotel
                                     addtional[9] = 0;
                                 }
                                 dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colDelayTimeID"].Value = addtional[9].ToString();
-                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colDelayTime"].Value = addtional[9].ToString().ToString() + "(s)";
+                                dgvCommand.Rows[dgvCommand.Rows.Count - 1].Cells["colDelayTime"].Value = addtional[9].ToString() + "(s)";
                             }
                             break;
                         case (ushort)(clsType.ProtocolType.RD_MOOD_LIST + 1):
@@ -483,7 +483,7 @@ namespace SmartHotel
             try
             {
                 // A type byte of 255 is described as type 0.
-                type = clsVariable.Func.GetKeyFunctionDesc("AUX Power", type_Byte == 255 ? Convert.ToByte(0) : type_Byte);
+                type = clsVariable.Func.GetKeyFunctionDesc("AUX Power", type_Byte == 255 ? 0 : type_Byte);
                 parameter1 = "N/A";
                 parameter2 = "N/A";
                 parameter3 = "N/A";

@@ -842,7 +842,7 @@ namespace SmartHotel
                 // A type byte of 0xFF or 0 is described as type 3. The parameter text below still
                 // follows the raw byte, which matches no case, so such rows show "N/A" in all
                 // three parameters.
-                type = clsVariable.Func.GetKeyFunctionDesc(language, (type_Byte == 0xFF || type_Byte == 0x00) ? Convert.ToByte(3) : type_Byte);
+                type = clsVariable.Func.GetKeyFunctionDesc(language, (type_Byte == 0xFF || type_Byte == 0x00) ? 3 : type_Byte);
 
                 parameter1 = "N/A";
                 parameter2 = "N/A";
@@ -977,7 +977,7 @@ namespace SmartHotel
                                         // same rule.
                                         if (parameter2_Byte < 0 || parameter2_Byte > 30)
                                         {
-                                            parameter2 = Convert.ToInt32(parameter2_Byte + 1).ToString() + "F(Temperature)";
+                                            parameter2 = (parameter2_Byte + 1).ToString() + "F(Temperature)";
                                         }
                                         else
                                         {
@@ -1002,7 +1002,7 @@ namespace SmartHotel
                                     {
                                         if (parameter2_Byte < 0 || parameter2_Byte > 30)
                                         {
-                                            parameter2 = Convert.ToInt32(parameter2_Byte + 1).ToString() + "F(Temperature)";
+                                            parameter2 = (parameter2_Byte + 1).ToString() + "F(Temperature)";
                                         }
                                         else
                                         {
@@ -1015,7 +1015,7 @@ namespace SmartHotel
                                     {
                                         if (parameter2_Byte < 0 || parameter2_Byte > 30)
                                         {
-                                            parameter2 = Convert.ToInt32(parameter2_Byte + 1).ToString() + "F(Temperature)";
+                                            parameter2 = (parameter2_Byte + 1).ToString() + "F(Temperature)";
                                         }
                                         else
                                         {
@@ -1094,7 +1094,7 @@ namespace SmartHotel
                                     {
                                         if (parameter2_Byte < 0 || parameter2_Byte > 30)
                                         {
-                                            parameter2 = Convert.ToInt32(parameter2_Byte + 1).ToString() + "F(Temperature)";
+                                            parameter2 = (parameter2_Byte + 1).ToString() + "F(Temperature)";
                                         }
                                         else
                                         {
@@ -1292,7 +1292,7 @@ namespace SmartHotel
 
                 for (int i = 0; i < 20; i++)
                 {
-                    clsVariable.UDP.addtional[i] = (byte)0x20;
+                    clsVariable.UDP.addtional[i] = 0x20;
                 }
 
                 byte[] bytes = Encoding.ASCII.GetBytes(txtRemark.Text.Trim());
