@@ -89,7 +89,7 @@ namespace SmartHotel
                 clsVariable.Func.Delay(100);
                 // The model text comes from the DeviceType row for the fixed type 5030, the same
                 // value that ModifyDeviceInfo reports.
-                sql = "SELECT fModel FROM DeviceType WHERE fDeviceType = " + 5030;
+                sql = "SELECT fModel FROM DeviceType WHERE fDeviceType = " + (ushort)clsVariable.DeviceType.HOTEL_BEDSIDE;
                 txtModel.Text = clsVariable.Database.ExecuteString(sql);
 
                 clsVariable.Func.Delay(100);
@@ -347,7 +347,7 @@ namespace SmartHotel
                                         ModifyDeviceInfo(
                                             clsVariable.UDP.subnetID,
                                             clsVariable.UDP.deviceID,
-                                            5030,
+                                            (ushort)clsVariable.DeviceType.HOTEL_BEDSIDE,
                                             bedsideNo);
                                     }
                                     MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
