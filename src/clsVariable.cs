@@ -109,9 +109,9 @@ namespace SmartHotel
         public const int WM_SYSCOMMAND = 0x112;
         /// <summary>
         /// Used as the wParam of WM_SYSCOMMAND after ReleaseCapture, so the window follows the
-        /// mouse as if its title bar were dragged; the name matches the value as it stands.
+        /// mouse as if its title bar were dragged (SC_MOVE plus HTCAPTION).
         /// </summary>
-        public const int WM_MOVE = 0xF012;
+        public const int SC_DRAGMOVE = 0xF012;
 
         public enum DeviceType : ushort
         {
