@@ -65,7 +65,7 @@ namespace SmartHotel
         /// Fixed at 90 entries to match CONST_MAX_ROOM_COUNT; change both together or indexing past
         /// 89 throws.
         /// </summary>
-        public static RoomInfo[] Rooms = new RoomInfo[90];
+        public static RoomInfo[] Rooms = new RoomInfo[CONST_MAX_ROOM_COUNT];
 
         public static CardInfo CurrentCard = new CardInfo();
 

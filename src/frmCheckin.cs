@@ -452,7 +452,7 @@ namespace SmartHotel
 
                 // clsVariable.Rooms is indexed by roomCount with no other bound check here, so at
                 // most 90 entries are accepted.
-                if (roomCount >= 90)
+                if (roomCount >= clsVariable.CONST_MAX_ROOM_COUNT)
                 {
                     MessageBox.Show("The max rooms info is ninety!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

@@ -278,7 +278,7 @@ namespace SmartHotel
 
                 // With no room of the list chosen there is no floor (-1), so no row is found.
                 sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + cboBuildingNo.SelectedValue.ToString() +
-                      " AND fFloorNo = " + ((cboRoomNo.SelectedItem as DataRowView)?["fFloorNo"] ?? -1) + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
+                      " AND fFloorNo = " + ((cboRoomNo.SelectedItem as DataRowView)?["fFloorNo"] ?? -1) + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + (ushort)clsVariable.DeviceType.HOTEL_DOOR_BELL;
                 DataRow dr = clsVariable.Database.ExecuteDataRow(sql);
                 if (dr != null)
                 {
@@ -410,7 +410,7 @@ namespace SmartHotel
 
                     // With no room of the list chosen there is no floor (-1), so no row is found.
                     sql = "SELECT fSubnetID, fDeviceID FROM Adscription WHERE fBuildingNo = " + cboBuildingNo.SelectedValue.ToString() +
-                          " AND fFloorNo = " + ((cboRoomNo.SelectedItem as DataRowView)?["fFloorNo"] ?? -1) + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + 5000;
+                          " AND fFloorNo = " + ((cboRoomNo.SelectedItem as DataRowView)?["fFloorNo"] ?? -1) + " AND fAdscription = '" + EscapeSql(cboRoomNo.Text) + "' AND fDeviceType = " + (ushort)clsVariable.DeviceType.HOTEL_DOOR_BELL;
                     DataRow dr = clsVariable.Database.ExecuteDataRow(sql);
                     if (dr != null)
                     {

@@ -1405,7 +1405,7 @@ namespace SmartHotel
                 this.btnSave_DryContact.Enabled = false;
                 // The model name is looked up for device type 5000, the same type reported through
                 // ModifyDeviceInfo.
-                sql = "SELECT fModel FROM DeviceType WHERE fDeviceType = " +5000;
+                sql = "SELECT fModel FROM DeviceType WHERE fDeviceType = " + (ushort)clsVariable.DeviceType.HOTEL_DOOR_BELL;
                 this.txtModel.Text = clsVariable.Database.ExecuteString(this.sql);
                 clsVariable.Func.Delay(100.0);
                 // Assigning the address boxes at load raises Value_TextChanged, which can enable
@@ -1615,7 +1615,7 @@ namespace SmartHotel
                                 // with device type 5000.
                                 clsVariable.UDP.subnetID = byte.Parse(this.txtSubnetID.Text);
                                 clsVariable.UDP.deviceID = byte.Parse(this.txtDeviceID.Text);
-                                if (ModifyDeviceInfo != null) ModifyDeviceInfo(clsVariable.UDP.subnetID, clsVariable.UDP.deviceID, 5000);
+                                if (ModifyDeviceInfo != null) ModifyDeviceInfo(clsVariable.UDP.subnetID, clsVariable.UDP.deviceID, (ushort)clsVariable.DeviceType.HOTEL_DOOR_BELL);
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             else
