@@ -65,14 +65,14 @@ namespace SmartHotel
                 // SelectedValue.
                 InitBuildingNo(cboBuildingNo_Floor);
                 InitBuildingNo(cboBuildingNo_Room);
-                initComboBox(cboFrom_Room, Convert.ToInt32(1), Convert.ToInt32(255));
-                initComboBox(cboTo_Room, Convert.ToInt32(1), Convert.ToInt32(255));
+                initComboBox(cboFrom_Room, 1, 255);
+                initComboBox(cboTo_Room, 1, 255);
                 // Combo columns are filled before the grids load, because a combo cell's value
                 // must be one of its column's Items or the grid raises DataError.
-                InitDataGridViewComboBoxColumn(colBuildingNo, Convert.ToInt32(1), Convert.ToInt32(255));
+                InitDataGridViewComboBoxColumn(colBuildingNo, 1, 255);
                 // Floor numbers start at 0, while building and room numbers start at 1.
-                InitDataGridViewComboBoxColumn(colFloorNo_Definition, Convert.ToInt32(0), Convert.ToInt32(255));
-                InitDataGridViewComboBoxColumn(colRoomNo, Convert.ToInt32(1), Convert.ToInt32(255));
+                InitDataGridViewComboBoxColumn(colFloorNo_Definition, 0, 255);
+                InitDataGridViewComboBoxColumn(colRoomNo, 1, 255);
                 sql = "SELECT * FROM Building ORDER BY fBuildingNo";
                 InitDataGridView(sql, dgvBuilding);
                 sql = "SELECT * FROM FloorDefinition ORDER BY fFloorNo";
