@@ -1264,8 +1264,8 @@ namespace SmartHotel
                 // All requests share clsVariable.UDP, so every field must be set before Send. An
                 // empty address box or a value above 255 makes Convert.ToByte throw, and nothing
                 // is sent.
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 // 0 selects the inside relay and 1 the outside, matching the reply at code 171.
                 clsVariable.UDP.addtional[0] = (byte)(this.rdoInsideRelay.Checked ? 0 : 1);
                 clsVariable.UDP.addtional[1] = (byte)this.nudTimesOfDingDong.Value;
@@ -1357,8 +1357,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = new byte[7];
                 clsVariable.UDP.lengthOfAddtional = 7;
                 clsVariable.UDP.operateCode = 168;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 // Only a fully Checked state sends 1; unchecked sends 0.
                 clsVariable.UDP.addtional[0] = (byte)((this.chkInsideRelay.CheckState == CheckState.Checked) ? 1 : 0);
                 clsVariable.UDP.addtional[1] = (byte)this.nudInsideRelay.Value;
@@ -1435,7 +1435,7 @@ namespace SmartHotel
                 {
                     num = 255;
                 }
-                (sender as TextBox).Text = clsVariable.Func.ValidateNumberRange(text, 1, (int)num, "", "", "");
+                (sender as TextBox).Text = clsVariable.Func.ValidateNumberRange(text, 1, num, "", "", "");
             }
             catch (Exception ex)
             {
@@ -1451,8 +1451,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 61443;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1468,8 +1468,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 14;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1485,8 +1485,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 1072;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1502,8 +1502,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 1036;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1519,8 +1519,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 135;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1536,8 +1536,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 166;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1553,8 +1553,8 @@ namespace SmartHotel
                 clsVariable.UDP.addtional = null;
                 clsVariable.UDP.lengthOfAddtional = 0;
                 clsVariable.UDP.operateCode = 170;
-                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.subnetID = Convert.ToByte(this.txtSubnetID.Text);
+                clsVariable.UDP.deviceID = Convert.ToByte(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
@@ -1682,12 +1682,12 @@ namespace SmartHotel
                             // A byte outside a NumericUpDown's Minimum..Maximum makes the Value
                             // setter throw. For example, a delay of 0 (minimum 1) leaves this
                             // field and every later field of the reply at its old value.
-                            this.nudInsideRelay.Value = (decimal)addtional[1];
+                            this.nudInsideRelay.Value = addtional[1];
                             this.chkOutsideRelay.Checked = (addtional[2] == 1);
-                            this.nudOutsideRelay.Value = (decimal)addtional[3];
-                            this.nudSubnetID.Value = (decimal)addtional[4];
-                            this.nudDeviceID.Value = (decimal)addtional[5];
-                            this.nudChannelNO.Value = (decimal)addtional[6];
+                            this.nudOutsideRelay.Value = addtional[3];
+                            this.nudSubnetID.Value = addtional[4];
+                            this.nudDeviceID.Value = addtional[5];
+                            this.nudChannelNO.Value = addtional[6];
                             break;
                         case 168:
                             break;
@@ -1710,20 +1710,20 @@ namespace SmartHotel
                             // sends 1 because it only tests rdoInsideRelay.
                             this.rdoInsideRelay.Checked = (addtional[0] == 0);
                             this.rdoOutsideRelay.Checked = (addtional[0] == 1);
-                            this.nudTimesOfDingDong.Value = (decimal)addtional[1];
-                            this.nudSubnetID_DingDong.Value = (decimal)addtional[2];
-                            this.nudDeviceID_DingDong.Value = (decimal)addtional[3];
-                            this.nudChannelNO_DingDong.Value = (decimal)addtional[4];
+                            this.nudTimesOfDingDong.Value = addtional[1];
+                            this.nudSubnetID_DingDong.Value = addtional[2];
+                            this.nudDeviceID_DingDong.Value = addtional[3];
+                            this.nudChannelNO_DingDong.Value = addtional[4];
                             // Same rule for each DND pair: only 0 or 1 checks a radio, anything
                             // else leaves both clear, and a Save then sends 0 for that byte.
                             this.rdoAllowFlashLight_DNDActivity.Checked = (addtional[5] == 1);
                             this.rdoNotAllowFlashLight_DNDActivity.Checked = (addtional[5] == 0);
                             this.rdoAllowFlashLight_DNDInactivity.Checked = (addtional[6] == 1);
                             this.rdoNotAllowFlashLight_DNDInactivity.Checked = (addtional[6] == 0);
-                            this.nudBlinkTimes_DND.Value = (decimal)addtional[7];
-                            this.nudSubnetID_DND.Value = (decimal)addtional[8];
-                            this.nudDeviceID_DND.Value = (decimal)addtional[9];
-                            this.nudChannelNO_DND.Value = (decimal)addtional[10];
+                            this.nudBlinkTimes_DND.Value = addtional[7];
+                            this.nudSubnetID_DND.Value = addtional[8];
+                            this.nudDeviceID_DND.Value = addtional[9];
+                            this.nudChannelNO_DND.Value = addtional[10];
                             break;
                         case 172:
                             break;
@@ -1741,7 +1741,7 @@ namespace SmartHotel
                         case 1073:
                             // Reply layout: byte 0 is years since 2000, then month, day, hour,
                             // minute and second, in the order btnCalibrate sends them.
-                            this.txtDate.Text = clsVariable.Func.FormatString((int)addtional[1], true) + " " + clsVariable.Func.FormatString((int)addtional[2], false) + ", 20" + clsVariable.Func.FormatString((int)addtional[0], false) + " " + clsVariable.Func.FormatString((int)addtional[3], false) + ":" + clsVariable.Func.FormatString((int)addtional[4], false) + ":" + clsVariable.Func.FormatString((int)addtional[5], false);
+                            this.txtDate.Text = clsVariable.Func.FormatString(addtional[1], true) + " " + clsVariable.Func.FormatString(addtional[2], false) + ", 20" + clsVariable.Func.FormatString(addtional[0], false) + " " + clsVariable.Func.FormatString(addtional[3], false) + ":" + clsVariable.Func.FormatString(addtional[4], false) + ":" + clsVariable.Func.FormatString(addtional[5], false);
                             break;
                         case 1031:
                             this.sign = (addtional[0] == 248);
@@ -1859,8 +1859,8 @@ namespace SmartHotel
                 {
                     clsVariable.UDP.addtional[i] = (byte)Convert.ToInt32(array[i], 16);
                 }
-                clsVariable.UDP.addtional[8] = byte.Parse(this.txtSubnetID.Text.ToString());
-                clsVariable.UDP.addtional[9] = byte.Parse(this.txtDeviceID.Text.ToString());
+                clsVariable.UDP.addtional[8] = byte.Parse(this.txtSubnetID.Text);
+                clsVariable.UDP.addtional[9] = byte.Parse(this.txtDeviceID.Text);
                 clsVariable.Socket.Send();
             }
             catch (Exception ex)
