@@ -136,7 +136,6 @@ public class IcCardReader
     {
         try
         {
-            string DataString = string.Empty;
             byte[] SerialNo = new byte[4];
             // The driver fills the 4-byte buffer in place; only a result of 0 counts as success,
             // and any other code is reduced to null.
@@ -166,9 +165,7 @@ public class IcCardReader
     {
         try
         {
-            int result = 0;
-            result = IC_Change_Pws(serialNo, sector, oldPwd, newPwd);
-            return result;
+            return IC_Change_Pws(serialNo, sector, oldPwd, newPwd);
         }
         catch (Exception Exc)
         {
@@ -207,8 +204,7 @@ public class IcCardReader
                 }
             }
 
-            int result = IC_Write(serialNo, sector, block, pwd, Data);
-            return result;
+            return IC_Write(serialNo, sector, block, pwd, Data);
         }
         catch (Exception Exc)
         {

@@ -134,13 +134,11 @@ namespace SmartHotel
 
         private void DataArrival(ushort operateCode, byte subnetID, byte deviceID, ushort deviceType, int lenOfAddtional, byte[] addtional)
         {
-            MethodInvoker act = null;
-
             try
             {
                 // Invoke runs the handler body on the form's thread, so the grid and message boxes
                 // are touched only there. The calling thread waits until the body finishes.
-                this.Invoke(act = delegate
+                this.Invoke((MethodInvoker)delegate
                 {
                     switch (operateCode)
                     {
