@@ -89,7 +89,7 @@ namespace SmartHotel
         /// <summary>
         /// 加载窗体信息
         /// </summary>
-        private void frmRelease_Load(object sender, EventArgs e)
+        private void frmCheckin_Load(object sender, EventArgs e)
         {
             try
             {
@@ -1497,7 +1497,7 @@ namespace SmartHotel
             this.Controls.Add(this.groupBox3);
             this.Name = "frmCheckin";
             this.Text = "Check In";
-            this.Load += new EventHandler(this.frmRelease_Load);
+            this.Load += new EventHandler(this.frmCheckin_Load);
             this.grpGuest.ResumeLayout(false);
             this.grpGuest.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBuilding)).EndInit();
