@@ -363,7 +363,7 @@ namespace SmartHotel
                         }
 
                         //数表更新
-                        ConformityRoomsInfo(e.RowIndex);
+                        RemoveRoomEntry(e.RowIndex);
                         //删除选择的行
                         dgvBuilding.Rows.RemoveAt(e.RowIndex);
 
@@ -397,7 +397,7 @@ namespace SmartHotel
         /// 更改房间信息
         /// </summary>
         /// <param name="rowIndex">行数</param>
-        private void ConformityRoomsInfo(int rowIndex)
+        private void RemoveRoomEntry(int rowIndex)
         {
             try
             {
