@@ -707,10 +707,10 @@ namespace SmartHotel
 
                 string[] pwd = new string[6];
                 byte[] serialNo_B = new byte[4];//卡唯一标识数组：长度为4，八位符代表4个Byte型数字
-                byte[] k = new byte[6];//长度6
+                byte[] key = new byte[6];//长度6
 
-                int addr_head = 1;//扇区块数
-                int addr_tail = 0;//块号
+                int sector = 1;//扇区块数
+                int block = 0;//块号
                 int roomPage = 0;//房间信息
                 int roomRemainder = 0;
                 byte[] cardInfo;//卡信息
@@ -787,7 +787,7 @@ namespace SmartHotel
                 pwd = clsVariable.Database.ExecuteString(sql).Split(',');
                 for (int i = 0; i < 6; i++)
                 {
-                    k[i] = Convert.ToByte(pwd[i]);
+                    key[i] = Convert.ToByte(pwd[i]);
                 }
 
                 // Header layout: card type, valid flag, two publisher bytes, permission, entry
@@ -803,7 +803,7 @@ namespace SmartHotel
                 cardInfo[5] = clsVariable.CurrentCard.count;
 
 
-                if (clsVariable.NativeLibrary.Write(serialNo_B, 0, 2, k, cardInfo, 255) != 0)
+                if (clsVariable.NativeLibrary.Write(serialNo_B, 0, 2, key, cardInfo, 255) != 0)
                 {
                     tlsInformation.Text = "Fail to write the card info!";
                     return;
@@ -875,29 +875,29 @@ namespace SmartHotel
                         cardInfo[15] = clsVariable.Rooms[i * 2 - 1].minute;
 
                         //写入相应的快数据信息
-                        if (clsVariable.NativeLibrary.Write(serialNo_B, addr_head, addr_tail, k, cardInfo, 255) != 0)
+                        if (clsVariable.NativeLibrary.Write(serialNo_B, sector, block, key, cardInfo, 255) != 0)
                         {
                             tlsInformation.Text = "Fail to release card!";
                             return;
                         }
 
-                        // addr_tail cycles 0, 1, 2, and addr_head moves on after every third page.
+                        // block cycles 0, 1, 2, and sector moves on after every third page.
                         // Pages go to (1,0), (1,1), (1,2), (2,0) and so on. The 90-room limit
-                        // gives 45 pages, ending at head 15.
+                        // gives 45 pages, ending at sector 15.
                         if (i < 3)
                         {
-                            addr_tail++;
+                            block++;
                         }
                         else
                         {
                             if (i % 3 == 0)
                             {
-                                addr_head++;
-                                addr_tail = 0;
+                                sector++;
+                                block = 0;
                             }
                             else
                             {
-                                addr_tail++;
+                                block++;
                             }
                         }
                     }
@@ -922,7 +922,7 @@ namespace SmartHotel
                     cardInfo[7] = clsVariable.Rooms[roomPage * 2].minute;
 
                     //一个房间需要写入的区块
-                    if (clsVariable.NativeLibrary.Write(serialNo_B, addr_head, addr_tail, k, cardInfo, 255) != 0)
+                    if (clsVariable.NativeLibrary.Write(serialNo_B, sector, block, key, cardInfo, 255) != 0)
                     {
                         tlsInformation.Text = "Fail to release card!";
                         return;
