@@ -103,7 +103,7 @@ namespace SmartHotel
 
         private string roomNo = string.Empty;
 
-        private bool sign = false;
+        private bool saveSucceeded = false;
 
         private TabPage tabPage3;
 
@@ -1605,8 +1605,8 @@ namespace SmartHotel
                         case 61446:
                             // An acknowledgement counts as success only when its first byte is
                             // 248; any other value shows the failure message.
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 this.btnSave_Address.Enabled = false;
                                 // After a confirmed address change the shared header address moves
@@ -1641,8 +1641,8 @@ namespace SmartHotel
                         case 16:
                             break;
                         case 17:
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 this.btnSave_Remark.Enabled = false;
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1667,8 +1667,8 @@ namespace SmartHotel
                         case 137:
                             break;
                         case 138:
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -1692,8 +1692,8 @@ namespace SmartHotel
                         case 168:
                             break;
                         case 169:
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -1728,8 +1728,8 @@ namespace SmartHotel
                         case 172:
                             break;
                         case 173:
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -1744,8 +1744,8 @@ namespace SmartHotel
                             this.txtDate.Text = clsVariable.Func.FormatString(addtional[1], true) + " " + clsVariable.Func.FormatString(addtional[2], false) + ", 20" + clsVariable.Func.FormatString(addtional[0], false) + " " + clsVariable.Func.FormatString(addtional[3], false) + ":" + clsVariable.Func.FormatString(addtional[4], false) + ":" + clsVariable.Func.FormatString(addtional[5], false);
                             break;
                         case 1031:
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -1786,8 +1786,8 @@ namespace SmartHotel
                         case 1038:
                             break;
                         case 1039:
-                            this.sign = (addtional[0] == 248);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 248);
+                            if (this.saveSucceeded)
                             {
                                 this.btnSave_DryContact.Enabled = false;
                                 MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1843,7 +1843,7 @@ namespace SmartHotel
         {
             try
             {
-                this.sign = false;
+                this.saveSucceeded = false;
                 clsVariable.UDP.addtional = new byte[10];
                 clsVariable.UDP.lengthOfAddtional = 10;
                 clsVariable.UDP.operateCode = 61445;
@@ -1873,7 +1873,7 @@ namespace SmartHotel
         {
             try
             {
-                this.sign = false;
+                this.saveSucceeded = false;
                 clsVariable.UDP.addtional = new byte[20];
                 clsVariable.UDP.lengthOfAddtional = 20;
                 clsVariable.UDP.operateCode = 16;
@@ -1962,7 +1962,7 @@ namespace SmartHotel
         {
             try
             {
-                this.sign = false;
+                this.saveSucceeded = false;
                 clsVariable.UDP.addtional = new byte[2];
                 clsVariable.UDP.lengthOfAddtional = 2;
                 clsVariable.UDP.operateCode = 1038;
@@ -1995,7 +1995,7 @@ namespace SmartHotel
         {
             try
             {
-                this.sign = false;
+                this.saveSucceeded = false;
                 clsVariable.UDP.addtional = new byte[1];
                 clsVariable.UDP.lengthOfAddtional = 1;
                 clsVariable.UDP.operateCode = 137;
