@@ -1425,7 +1425,7 @@ namespace SmartHotel
             try
             {
                 string text = (sender as TextBox).Text;
-                byte num = 254;
+                byte maximum = 254;
                 // Save is allowed only once a MAC has been read, because the address write copies
                 // the MAC text into the packet.
                 this.btnSave_Address.Enabled = (this.txtMAC.Text.Trim() != "");
@@ -1433,9 +1433,9 @@ namespace SmartHotel
                 // is limited to 1..254.
                 if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Tovren")
                 {
-                    num = 255;
+                    maximum = 255;
                 }
-                (sender as TextBox).Text = clsVariable.Func.ValidateNumberRange(text, 1, num, "", "", "");
+                (sender as TextBox).Text = clsVariable.Func.ValidateNumberRange(text, 1, maximum, "", "", "");
             }
             catch (Exception ex)
             {
@@ -1851,13 +1851,13 @@ namespace SmartHotel
                 // fields for bytes 0-7, and the new subnet and device go into bytes 8 and 9. The
                 // header subnetID and deviceID are not set here, so the packet carries whatever
                 // clsVariable.UDP last held.
-                string[] array = this.txtMAC.Text.Split(new char[]
+                string[] macFields = this.txtMAC.Text.Split(new char[]
 				{
 					'.'
 				});
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < macFields.Length; i++)
                 {
-                    clsVariable.UDP.addtional[i] = (byte)Convert.ToInt32(array[i], 16);
+                    clsVariable.UDP.addtional[i] = (byte)Convert.ToInt32(macFields[i], 16);
                 }
                 clsVariable.UDP.addtional[8] = byte.Parse(this.txtSubnetID.Text);
                 clsVariable.UDP.addtional[9] = byte.Parse(this.txtDeviceID.Text);
