@@ -178,7 +178,7 @@ namespace SmartHotel
 
                                     byte t_Year = addtional[12 + i * 16];
                                     byte t_Month = addtional[13 + i * 16];
-                                    byte t_Date = addtional[14 + i * 16];
+                                    byte t_Day = addtional[14 + i * 16];
                                     byte t_Hour = addtional[15 + i * 16];
                                     byte t_Minute = addtional[16 + i * 16];
 
@@ -186,7 +186,7 @@ namespace SmartHotel
                                     // character position. The year byte holds only the last two
                                     // digits, so "20" is put in front.
                                     string time = clsVariable.Func.FormatString(t_Month, true) + " " +
-                                                  clsVariable.Func.FormatString(t_Date, false) + ", " +
+                                                  clsVariable.Func.FormatString(t_Day, false) + ", " +
                                                   "20" + clsVariable.Func.FormatString(t_Year, false) +
                                                   " " +
                                                   clsVariable.Func.FormatString(t_Hour, false) + ":" +
@@ -199,7 +199,7 @@ namespace SmartHotel
                                     // only while every field is two digits.
                                     checkTime = "20" + clsVariable.Func.FormatString(t_Year, false) + "-" +
                                                        clsVariable.Func.FormatString(t_Month, false) + "-" +
-                                                       clsVariable.Func.FormatString(t_Date, false) + " " +
+                                                       clsVariable.Func.FormatString(t_Day, false) + " " +
                                                        clsVariable.Func.FormatString(t_Hour, false) + ":" +
                                                        clsVariable.Func.FormatString(t_Minute, false);
                                     // The holder is whoever stayed with this card at the opening
