@@ -46,7 +46,7 @@ namespace SmartHotel
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool addressValid = true;
             string ipAddress = string.Empty;
             // btnSave carries no DialogResult, so the dialog stays open after a save or a failed
             // check (Mono closes a modal dialog once a clicked button sets one, even if reset here).
@@ -60,12 +60,12 @@ namespace SmartHotel
                     if (this.cboIP.Text == "")
                     {
                         MessageBox.Show("Please select IP Address from the list!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        flag = false;
+                        addressValid = false;
                     }
                     else
                     {
                         ipAddress = this.cboIP.Text;
-                        flag = true;
+                        addressValid = true;
                     }
                 }
                 else
@@ -77,7 +77,7 @@ namespace SmartHotel
                         MessageBox.Show("Please input the correct IP Address!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.txtIP1.Text = "";
                         this.txtIP1.Focus();
-                        flag = false;
+                        addressValid = false;
                         return;
                     }
                     if (this.txtIP2.Text.Trim() == "")
@@ -85,7 +85,7 @@ namespace SmartHotel
                         MessageBox.Show("Please input the correct IP Address!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.txtIP2.Text = "";
                         this.txtIP2.Focus();
-                        flag = false;
+                        addressValid = false;
                         return;
                     }
                     if (this.txtIP3.Text.Trim() == "")
@@ -93,7 +93,7 @@ namespace SmartHotel
                         MessageBox.Show("Please input the correct IP Address!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.txtIP3.Text = "";
                         this.txtIP3.Focus();
-                        flag = false;
+                        addressValid = false;
                         return;
                     }
                     if (this.txtIP4.Text.Trim() == "")
@@ -101,15 +101,15 @@ namespace SmartHotel
                         MessageBox.Show("Please input the correct IP Address!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         this.txtIP4.Text = "";
                         this.txtIP4.Focus();
-                        flag = false;
+                        addressValid = false;
                         return;
                     }
 
                     ipAddress = txtIP1.Text + "." + txtIP2.Text + "." + txtIP3.Text + "." + txtIP4.Text;
-                    flag = true;
+                    addressValid = true;
                 }
 
-                if (flag)
+                if (addressValid)
                 {
                     // The old socket is closed before the new one is created on the chosen
                     // address.
@@ -126,7 +126,7 @@ namespace SmartHotel
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                flag = false;
+                addressValid = false;
             }
         }
 
