@@ -110,14 +110,14 @@ public class IcCardReader
 
     }
 
-    public string ReadSerialNo_string(byte[] byt)
+    public string ReadSerialNo_string(byte[] serialNo)
     {
         try
         {
             string DataString = string.Empty;
 
             // Passing null throws here, and the catch shows a message box and returns "".
-            foreach (byte Data in byt)
+            foreach (byte Data in serialNo)
             {
                 DataString += Data.ToString("X2");
             }
