@@ -22,14 +22,14 @@ namespace SmartHotel
         /// Scale factors against a 1024x768 layout, read once from the primary screen when the
         /// class is first used. On a 1280x1024 screen they are 1.25 and about 1.333.
         /// </summary>
-        static double quotiety_Width = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 1024.0;
-        static double quotiety_Height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 768.0;
+        static double widthScale = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 1024.0;
+        static double heightScale = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 768.0;
 
         /// <summary>
         /// At 1280x1024 this gives a tile of (int)112.5 = 112 by (int)120.0 = 120 pixels.
         /// </summary>
-        static int width = (int)(quotiety_Width * 90);
-        static int height = (int)(quotiety_Height * 90);
+        static int width = (int)(widthScale * 90);
+        static int height = (int)(heightScale * 90);
         static int cornerRadius = 10;
         static FillStyle fillStyle = FillStyle.Solid;
         static FillGradientStyle fillGradientStyle = FillGradientStyle.BackwardDiagonal;
@@ -38,7 +38,7 @@ namespace SmartHotel
         /// <summary>
         /// The caption font size is truncated to a whole number: 8 at 768 pixels high, 10 at 1024.
         /// </summary>
-        static float fontSize = (int)(8 * quotiety_Height);
+        static float fontSize = (int)(8 * heightScale);
         static Color fontColor = Color.White;
 
 
@@ -54,13 +54,13 @@ namespace SmartHotel
             set { y = value; }
         }
 
-        public static double Quotiety_Width
+        public static double WidthScale
         {
-            get { return quotiety_Width; }
+            get { return widthScale; }
         }
-        public static double Quotiety_Height
+        public static double HeightScale
         {
-            get { return quotiety_Height; }
+            get { return heightScale; }
         }
         public static int Width
         {
@@ -133,8 +133,8 @@ namespace SmartHotel
                 lb.Parent = sc;
                 // The caption sits 60 scaled pixels below the tile top. On a 768-pixel-high screen
                 // it covers y+60 to y+80 of a 90-pixel tile.
-                lb.Location = new System.Drawing.Point(x, y + (int)(60 * quotiety_Height));
-                lb.Size = new Size(width, (int)(20 * Quotiety_Height));
+                lb.Location = new System.Drawing.Point(x, y + (int)(60 * heightScale));
+                lb.Size = new Size(width, (int)(20 * HeightScale));
                 lb.Name = name;
                 lb.Font = new Font("Arial", fontSize);
                 lb.ForeColor = fontColor;
