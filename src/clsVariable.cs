@@ -42,7 +42,7 @@ namespace SmartHotel
         /// parse.
         /// </summary>
         public const int CONST_MIN_LEN_OF_UDP = 27;
-        public const byte CONST_START_POS_OF_UDP_RACKETS = 16;
+        public const byte CONST_START_POS_OF_UDP_PACKETS = 16;
         public const byte CONST_SELF_SUBNET_ID = 7;
         public const byte CONST_SELF_DEVICE_ID = 196;
         public const byte CONST_SELF_DEVICE_TYPE_H = 7;
