@@ -23,7 +23,7 @@ namespace SmartHotel
 
         public static Database Database = new Database();
         public static DataTable dtKeyFunction;
-        public static IcCardReader NativeLibrary = new IcCardReader();
+        public static IcCardReader CardReader = new IcCardReader();
         public static clsFunction Func = new clsFunction();
         public static clsSocket Socket = new clsSocket();
         public static DataTable OnlineDevices = new DataTable();

@@ -9,7 +9,7 @@ namespace SmartHotel
     /// <summary>
     /// Check-in form. Rooms picked with Add are kept in clsVariable.Rooms at indexes 0 to
     /// roomCount-1, and each one also shows as a row in dgvBuilding. Check In Now writes a card
-    /// header and then those entries to the card through clsVariable.NativeLibrary. It then logs
+    /// header and then those entries to the card through clsVariable.CardReader. It then logs
     /// one Log row per grid row.
     /// </summary>
     public class frmCheckin : frmBase
@@ -722,7 +722,7 @@ namespace SmartHotel
                 }
 
                 //读取卡唯一随机数（通用方法）：返回16进制序列号
-                serialNo_S = clsVariable.NativeLibrary.ReadSerialNo_string();
+                serialNo_S = clsVariable.CardReader.ReadSerialNo_string();
 
                 //序列号为空
                 if (serialNo_S == "")
@@ -766,7 +766,7 @@ namespace SmartHotel
                 }
 
                 //读卡唯一随机数（不同方法）：返回byte型数字
-                serialNo_B = clsVariable.NativeLibrary.ReadSerialNo_byte();
+                serialNo_B = clsVariable.CardReader.ReadSerialNo_byte();
 
                 #region 卡片基本信息CardInfo
                 if (cboPermission.SelectedIndex == 3)//全部楼栋
@@ -803,7 +803,7 @@ namespace SmartHotel
                 cardInfo[5] = clsVariable.CurrentCard.count;
 
 
-                if (clsVariable.NativeLibrary.Write(serialNo_B, 0, 2, key, cardInfo, 255) != 0)
+                if (clsVariable.CardReader.Write(serialNo_B, 0, 2, key, cardInfo, 255) != 0)
                 {
                     tlsInformation.Text = "Fail to write the card info!";
                     return;
@@ -875,7 +875,7 @@ namespace SmartHotel
                         cardInfo[15] = clsVariable.Rooms[i * 2 - 1].minute;
 
                         //写入相应的快数据信息
-                        if (clsVariable.NativeLibrary.Write(serialNo_B, sector, block, key, cardInfo, 255) != 0)
+                        if (clsVariable.CardReader.Write(serialNo_B, sector, block, key, cardInfo, 255) != 0)
                         {
                             tlsInformation.Text = "Fail to release card!";
                             return;
@@ -922,7 +922,7 @@ namespace SmartHotel
                     cardInfo[7] = clsVariable.Rooms[roomPage * 2].minute;
 
                     //一个房间需要写入的区块
-                    if (clsVariable.NativeLibrary.Write(serialNo_B, sector, block, key, cardInfo, 255) != 0)
+                    if (clsVariable.CardReader.Write(serialNo_B, sector, block, key, cardInfo, 255) != 0)
                     {
                         tlsInformation.Text = "Fail to release card!";
                         return;
@@ -949,7 +949,7 @@ namespace SmartHotel
                 }
 
                 //发卡蜂鸣提示
-                clsVariable.NativeLibrary.Beep(1);
+                clsVariable.CardReader.Beep(1);
 
                 // After a successful release this clears roomCount and the grid, ready for the
                 // next guest.

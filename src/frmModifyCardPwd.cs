@@ -46,13 +46,13 @@ namespace SmartHotel
 
             try
             {
-                serialNo = clsVariable.NativeLibrary.ReadSerialNo_byte();
+                serialNo = clsVariable.CardReader.ReadSerialNo_byte();
                 if (serialNo == null)
                 {
                     MessageBox.Show("Please put the card on the encoder and try again!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                cardNumber = clsVariable.NativeLibrary.ReadSerialNo_string(serialNo);
+                cardNumber = clsVariable.CardReader.ReadSerialNo_string(serialNo);
 
                 // Both keys are six comma-separated values from 0 to 255, e.g. "255,255,255,255,255,255".
                 sql = "SELECT fCardPwd FROM CardInfo WHERE fCardNumber = @p0";
@@ -64,7 +64,7 @@ namespace SmartHotel
 
                 for (int sector = 0; sector < 16; sector++)
                 {
-                    if (clsVariable.NativeLibrary.ModifyPwd(serialNo, sector, oldPwd, newPwd) != 0)
+                    if (clsVariable.CardReader.ModifyPwd(serialNo, sector, oldPwd, newPwd) != 0)
                     {
                         MessageBox.Show("Fail to modify the key of sector " + sector + "!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
