@@ -126,20 +126,20 @@ namespace SmartHotel
             {
                 string result = (sender as TextBox).Text;
                 // The upper bound is 254 by default, which covers the device ID box since it has
-                // no tag. The tag "Hollis" on the subnet ID box raises it to 255. The tag "Wren"
-                // on the mood and command range boxes lowers it to 10. The lower bound is always
-                // 1.
+                // no tag. The tag "SubnetID" on the subnet ID box raises it to 255. The tag
+                // "CommandRange" on the mood and command range boxes lowers it to 10. The lower
+                // bound is always 1.
                 Byte maxNumber = 254;
 
                 // The address can be saved only once a MAC has been read, because
                 // btnSave_Address_Click sends the MAC back together with the new address.
                 btnSave_Address.Enabled = txtMAC.Text.Trim() != "";
 
-                if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Hollis")
+                if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "SubnetID")
                 {
                     maxNumber = 255;
                 }
-                else if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Wren")
+                else if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "CommandRange")
                 {
                     maxNumber = 10;
                 }
@@ -902,8 +902,8 @@ namespace SmartHotel
                 clsVariable.UDP.operateCode = Convert.ToUInt16(clsType.ProtocolType.RD_MOOD_LIST);
                 clsVariable.UDP.subnetID = Byte.Parse(txtSubnetID.Text.ToString());
                 clsVariable.UDP.deviceID = Byte.Parse(txtDeviceID.Text.ToString());
-                // The counter is a byte compared against an int. The "Wren" tag caps the To box at
-                // 10, so the loop ends long before the byte could pass 255.
+                // The counter is a byte compared against an int. The "CommandRange" tag caps the
+                // To box at 10, so the loop ends long before the byte could pass 255.
                 for (Byte i = Byte.Parse(txtMood_From.Text); i <= Int32.Parse(txtMood_To.Text); i++)
                 {
                     // One request is sent per mood number, 500 ms apart. Rows are added only when
@@ -1720,7 +1720,7 @@ namespace SmartHotel
             this.txtSubnetID.Name = "txtSubnetID";
             this.txtSubnetID.Size = new System.Drawing.Size(70, 22);
             this.txtSubnetID.TabIndex = 0;
-            this.txtSubnetID.Tag = "Hollis";
+            this.txtSubnetID.Tag = "SubnetID";
             this.txtSubnetID.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
             // label1
@@ -1952,7 +1952,7 @@ namespace SmartHotel
             this.txtCommand_To.Name = "txtCommand_To";
             this.txtCommand_To.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_To.TabIndex = 3;
-            this.txtCommand_To.Tag = "Wren";
+            this.txtCommand_To.Tag = "CommandRange";
             this.txtCommand_To.Text = "10";
             this.txtCommand_To.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1974,7 +1974,7 @@ namespace SmartHotel
             this.txtCommand_From.Name = "txtCommand_From";
             this.txtCommand_From.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_From.TabIndex = 2;
-            this.txtCommand_From.Tag = "Wren";
+            this.txtCommand_From.Tag = "CommandRange";
             this.txtCommand_From.Text = "1";
             this.txtCommand_From.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -2084,7 +2084,7 @@ namespace SmartHotel
             this.txtMood_To.Name = "txtMood_To";
             this.txtMood_To.Size = new System.Drawing.Size(66, 22);
             this.txtMood_To.TabIndex = 1;
-            this.txtMood_To.Tag = "Wren";
+            this.txtMood_To.Tag = "CommandRange";
             this.txtMood_To.Text = "10";
             this.txtMood_To.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -2106,7 +2106,7 @@ namespace SmartHotel
             this.txtMood_From.Name = "txtMood_From";
             this.txtMood_From.Size = new System.Drawing.Size(66, 22);
             this.txtMood_From.TabIndex = 0;
-            this.txtMood_From.Tag = "Wren";
+            this.txtMood_From.Tag = "CommandRange";
             this.txtMood_From.Text = "1";
             this.txtMood_From.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 

@@ -309,7 +309,7 @@ namespace SmartHotel
             this.txtSubnetID_Service.Name = "txtSubnetID_Service";
             this.txtSubnetID_Service.Size = new System.Drawing.Size(70, 22);
             this.txtSubnetID_Service.TabIndex = 0;
-            this.txtSubnetID_Service.Tag = "Marlo";
+            this.txtSubnetID_Service.Tag = "SubnetID";
             this.txtSubnetID_Service.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
             // label16
@@ -376,7 +376,7 @@ namespace SmartHotel
             this.txtSubnetID_Climate.Name = "txtSubnetID_Climate";
             this.txtSubnetID_Climate.Size = new System.Drawing.Size(70, 22);
             this.txtSubnetID_Climate.TabIndex = 0;
-            this.txtSubnetID_Climate.Tag = "Marlo";
+            this.txtSubnetID_Climate.Tag = "SubnetID";
             this.txtSubnetID_Climate.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
             // label13
@@ -549,7 +549,7 @@ namespace SmartHotel
             this.txtSubnetID.Name = "txtSubnetID";
             this.txtSubnetID.Size = new System.Drawing.Size(70, 22);
             this.txtSubnetID.TabIndex = 0;
-            this.txtSubnetID.Tag = "Marlo";
+            this.txtSubnetID.Tag = "SubnetID";
             this.txtSubnetID.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
             // label1
@@ -800,7 +800,7 @@ namespace SmartHotel
             this.txtCommand_To_Service.Name = "txtCommand_To_Service";
             this.txtCommand_To_Service.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_To_Service.TabIndex = 3;
-            this.txtCommand_To_Service.Tag = "Ping";
+            this.txtCommand_To_Service.Tag = "CommandRange";
             this.txtCommand_To_Service.Text = "5";
             this.txtCommand_To_Service.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -822,7 +822,7 @@ namespace SmartHotel
             this.txtCommand_From_Service.Name = "txtCommand_From_Service";
             this.txtCommand_From_Service.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_From_Service.TabIndex = 2;
-            this.txtCommand_From_Service.Tag = "Ping";
+            this.txtCommand_From_Service.Tag = "CommandRange";
             this.txtCommand_From_Service.Text = "1";
             this.txtCommand_From_Service.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -844,7 +844,6 @@ namespace SmartHotel
             this.tpLight.Padding = new System.Windows.Forms.Padding(3);
             this.tpLight.Size = new System.Drawing.Size(822, 530);
             this.tpLight.TabIndex = 1;
-            this.tpLight.Tag = "Marlo";
             this.tpLight.Text = "Lights Control";
             this.tpLight.UseVisualStyleBackColor = true;
             // 
@@ -1075,7 +1074,7 @@ namespace SmartHotel
             this.txtCommand_To_Light.Name = "txtCommand_To_Light";
             this.txtCommand_To_Light.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_To_Light.TabIndex = 3;
-            this.txtCommand_To_Light.Tag = "Ping";
+            this.txtCommand_To_Light.Tag = "CommandRange";
             this.txtCommand_To_Light.Text = "5";
             this.txtCommand_To_Light.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1097,7 +1096,7 @@ namespace SmartHotel
             this.txtCommand_From_Light.Name = "txtCommand_From_Light";
             this.txtCommand_From_Light.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_From_Light.TabIndex = 2;
-            this.txtCommand_From_Light.Tag = "Ping";
+            this.txtCommand_From_Light.Tag = "CommandRange";
             this.txtCommand_From_Light.Text = "1";
             this.txtCommand_From_Light.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1119,7 +1118,6 @@ namespace SmartHotel
             this.tpMood.Padding = new System.Windows.Forms.Padding(3);
             this.tpMood.Size = new System.Drawing.Size(822, 530);
             this.tpMood.TabIndex = 2;
-            this.tpMood.Tag = "Marlo";
             this.tpMood.Text = "Mood Control";
             this.tpMood.UseVisualStyleBackColor = true;
             // 
@@ -1350,7 +1348,7 @@ namespace SmartHotel
             this.txtCommand_To_Mood.Name = "txtCommand_To_Mood";
             this.txtCommand_To_Mood.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_To_Mood.TabIndex = 3;
-            this.txtCommand_To_Mood.Tag = "Ping";
+            this.txtCommand_To_Mood.Tag = "CommandRange";
             this.txtCommand_To_Mood.Text = "5";
             this.txtCommand_To_Mood.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1372,7 +1370,7 @@ namespace SmartHotel
             this.txtCommand_From_Mood.Name = "txtCommand_From_Mood";
             this.txtCommand_From_Mood.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_From_Mood.TabIndex = 2;
-            this.txtCommand_From_Mood.Tag = "Ping";
+            this.txtCommand_From_Mood.Tag = "CommandRange";
             this.txtCommand_From_Mood.Text = "1";
             this.txtCommand_From_Mood.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1394,7 +1392,6 @@ namespace SmartHotel
             this.tpCurtain.Padding = new System.Windows.Forms.Padding(3);
             this.tpCurtain.Size = new System.Drawing.Size(822, 530);
             this.tpCurtain.TabIndex = 3;
-            this.tpCurtain.Tag = "Marlo";
             this.tpCurtain.Text = "Curtain Control";
             this.tpCurtain.UseVisualStyleBackColor = true;
             // 
@@ -1625,7 +1622,7 @@ namespace SmartHotel
             this.txtCommand_To_Curtain.Name = "txtCommand_To_Curtain";
             this.txtCommand_To_Curtain.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_To_Curtain.TabIndex = 3;
-            this.txtCommand_To_Curtain.Tag = "Ping";
+            this.txtCommand_To_Curtain.Tag = "CommandRange";
             this.txtCommand_To_Curtain.Text = "5";
             this.txtCommand_To_Curtain.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1647,7 +1644,7 @@ namespace SmartHotel
             this.txtCommand_From_Curtain.Name = "txtCommand_From_Curtain";
             this.txtCommand_From_Curtain.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_From_Curtain.TabIndex = 2;
-            this.txtCommand_From_Curtain.Tag = "Ping";
+            this.txtCommand_From_Curtain.Tag = "CommandRange";
             this.txtCommand_From_Curtain.Text = "1";
             this.txtCommand_From_Curtain.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1915,7 +1912,7 @@ namespace SmartHotel
             this.txtCommand_To_Climate.Name = "txtCommand_To_Climate";
             this.txtCommand_To_Climate.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_To_Climate.TabIndex = 3;
-            this.txtCommand_To_Climate.Tag = "Ping";
+            this.txtCommand_To_Climate.Tag = "CommandRange";
             this.txtCommand_To_Climate.Text = "5";
             this.txtCommand_To_Climate.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 
@@ -1937,7 +1934,7 @@ namespace SmartHotel
             this.txtCommand_From_Climate.Name = "txtCommand_From_Climate";
             this.txtCommand_From_Climate.Size = new System.Drawing.Size(66, 22);
             this.txtCommand_From_Climate.TabIndex = 2;
-            this.txtCommand_From_Climate.Tag = "Ping";
+            this.txtCommand_From_Climate.Tag = "CommandRange";
             this.txtCommand_From_Climate.Text = "1";
             this.txtCommand_From_Climate.TextChanged += new System.EventHandler(this.Value_TextChanged);
             // 

@@ -142,22 +142,22 @@ namespace SmartHotel
             try
             {
                 string str = (sender as TextBox).Text;
-                // The limit depends on Tag. "Marlo" (the three subnet boxes) allows 1 to 255,
-                // "Ping" (the command range boxes) allows 1 to 20, and untagged boxes such as the
-                // device IDs allow 1 to 254. The 20 matches the Maximum of the command progress
-                // bars. The result is written back into the box, and a changed value raises
-                // TextChanged once more.
+                // The limit depends on Tag. "SubnetID" (the three subnet boxes) allows 1 to 255,
+                // "CommandRange" (the command range boxes) allows 1 to 20, and untagged boxes such
+                // as the device IDs allow 1 to 254. The 20 matches the Maximum of the command
+                // progress bars. The result is written back into the box, and a changed value
+                // raises TextChanged once more.
                 byte maxNumber = 254;
                 #region -- TextBox --
                 // Any edit in these boxes enables Save Address once txtMAC holds a MAC, because
                 // the save needs that MAC for bytes 0 to 7.
                 btnSave_Address.Enabled = txtMAC.Text.Trim() != "";
 
-                if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Marlo")
+                if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "SubnetID")
                 {
                     maxNumber = 255;
                 }
-                else if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Ping")
+                else if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "CommandRange")
                 {
                     maxNumber = 20;
                 }

@@ -366,7 +366,8 @@ namespace SmartHotel
 
                 clsVariable.UDP.addtional[0] = modeNo;
                 // i is a byte, so a To of 255 would never end the loop because i wraps to 0. The
-                // "Ping" limit of 20 that Value_TextChanged passes for these boxes keeps To lower.
+                // "CommandRange" limit of 20 that Value_TextChanged passes for these boxes keeps
+                // To lower.
                 for (byte i = Byte.Parse(txtFrom.Text); i <= Byte.Parse(txtTo.Text); i++)
                 {
                     // The step uses integer division by the command count. A 1 to 5 read steps

@@ -607,7 +607,7 @@ namespace SmartHotel
             this.txtSubnetID.Name = "txtSubnetID";
             this.txtSubnetID.Size = new Size(70, 22);
             this.txtSubnetID.TabIndex = 0;
-            this.txtSubnetID.Tag = "Tovren";
+            this.txtSubnetID.Tag = "SubnetID";
             this.txtSubnetID.TextChanged += new EventHandler(this.Value_TextChanged);
 
             this.label1.AutoSize = true;
@@ -1429,9 +1429,9 @@ namespace SmartHotel
                 // Save is allowed only once a MAC has been read, because the address write copies
                 // the MAC text into the packet.
                 this.btnSave_Address.Enabled = (this.txtMAC.Text.Trim() != "");
-                // Only the box tagged "Tovren" (txtSubnetID) accepts up to 255; the device ID box
+                // Only the box tagged "SubnetID" (txtSubnetID) accepts up to 255; the device ID box
                 // is limited to 1..254.
-                if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Tovren")
+                if ((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "SubnetID")
                 {
                     maximum = 255;
                 }

@@ -250,9 +250,9 @@ namespace SmartHotel
 				// stays disabled while txtMAC is empty.
 				btnSave_Address.Enabled = (txtMAC.Text.Trim() == "") ? false : true;
 				
-				// Tag "Alden" widens the upper bound to 255 and Tag "Ping" allows 0 to 30; all
+				// Tag "SubnetID" widens the upper bound to 255 and Tag "Ping" allows 0 to 30; all
 				// other boxes stay within 1-254.
-				if((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "Alden" )
+				if((sender as TextBox).Tag != null && (sender as TextBox).Tag.ToString() == "SubnetID" )
 				{
 					maxVal = 255;
 				}
