@@ -27,7 +27,7 @@ namespace SmartHotel
         #region Defines@Variables
         string sql = string.Empty;
         string roomNo = string.Empty;
-        bool sign = false;
+        bool saveSucceeded = false;
         #endregion
 
         #region Initialization
@@ -268,8 +268,8 @@ namespace SmartHotel
                         case (ushort)(clsType.ProtocolType.SET_CMT + 1):
                             // A first reply byte of 0xF8 is taken as success for every set request
                             // on this form.
-                            this.sign = (addtional[0] == 0xF8);
-                            if (this.sign)
+                            this.saveSucceeded = (addtional[0] == 0xF8);
+                            if (this.saveSucceeded)
                             {
                                 btnSave_Remark.Enabled = false;
 
@@ -279,8 +279,8 @@ namespace SmartHotel
                             { System.Windows.Forms.MessageBox.Show("Fail!", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation); }
                             break;
                         case (ushort)(clsType.ProtocolType.SET_LOGIC + 1):
-                            sign = (addtional[0] == 0xF8);
-                            if (sign)
+                            saveSucceeded = (addtional[0] == 0xF8);
+                            if (saveSucceeded)
                             {
                                 System.Windows.Forms.MessageBox.Show("Successfully!", "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             }
@@ -292,8 +292,8 @@ namespace SmartHotel
                             txtDelayTime.Text = addtional[0].ToString();
                             break;
                         case (ushort)(clsType.ProtocolType.SET_AUXPOWER_TDELAY + 1):
-                            sign = (addtional[0] == 0xF8);
-                            if (sign)
+                            saveSucceeded = (addtional[0] == 0xF8);
+                            if (saveSucceeded)
                             {
                                 btnSave_DelayTime.Enabled = false;
 
@@ -397,8 +397,8 @@ namespace SmartHotel
                             }
                             break;
                         case (ushort)(clsType.ProtocolType.SET_MAC_ADDR + 1):
-                            sign = (addtional[0] == 0xF8);
-                            if (sign)
+                            saveSucceeded = (addtional[0] == 0xF8);
+                            if (saveSucceeded)
                             {
                                 btnSave_Address.Enabled = false;
                                 // On success the new address becomes the target of all later
@@ -755,9 +755,9 @@ namespace SmartHotel
         {
             try
             {
-                // Each set request clears sign first, and the matching reply sets it from its
-                // first byte.
-                this.sign = false;
+                // Each set request clears saveSucceeded first, and the matching reply sets it from
+                // its first byte.
+                this.saveSucceeded = false;
 
                 clsVariable.UDP.addtional = new byte[10];
                 clsVariable.UDP.lengthOfAddtional = 10;
@@ -782,7 +782,7 @@ namespace SmartHotel
         {
             try
             {
-                this.sign = false;
+                this.saveSucceeded = false;
                 clsVariable.UDP.addtional = new byte[20];
                 clsVariable.UDP.lengthOfAddtional = 20;
                 clsVariable.UDP.operateCode = Convert.ToUInt16(clsType.ProtocolType.SET_CMT);
@@ -807,7 +807,7 @@ namespace SmartHotel
         {
             try
             {
-                this.sign = false;
+                this.saveSucceeded = false;
                 // An empty box is refused before parsing. Text that is not a number from 5 to 254
                 // is reset to 5.
                 if (txtDelayTime.Text == "")

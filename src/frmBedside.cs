@@ -24,7 +24,7 @@ namespace SmartHotel
         /// Holds the result of the last Set reply. The address and remark saves reset it before
         /// sending.
         /// </summary>
-        private bool sign = false;
+        private bool saveSucceeded = false;
         #endregion
 
         #region -- Public Event --
@@ -328,9 +328,9 @@ namespace SmartHotel
                                 // A first byte of 0xF8 is taken as success, and any other value
                                 // shows "Fail!". The remark, card holder and HVAC/Mix replies use
                                 // the same test.
-                                sign = addtional[0] == 0xF8;
+                                saveSucceeded = addtional[0] == 0xF8;
 
-                                if (sign)
+                                if (saveSucceeded)
                                 {
                                     btnSave_Address.Enabled = false;
                                     // The shared address moves to the new IDs only after the panel
@@ -396,9 +396,9 @@ namespace SmartHotel
                         case 17:
                             {
                                 #region -- Set Remark Result --
-                                sign = addtional[0] == 0xF8;
+                                saveSucceeded = addtional[0] == 0xF8;
 
-                                if (sign)
+                                if (saveSucceeded)
                                 {
                                     btnSave_Remark.Enabled = false;
                                     MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -597,9 +597,9 @@ namespace SmartHotel
                         case 0x0427:
                             {
                                 #region -- Set Card Holder Service Keyboard Control Info --
-                                sign = addtional[0] == 0xF8;
+                                saveSucceeded = addtional[0] == 0xF8;
 
-                                if (sign)
+                                if (saveSucceeded)
                                 {
                                     MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
@@ -625,9 +625,9 @@ namespace SmartHotel
                         case 0x0437:
                             {
                                 #region -- Set HVAC/Mix Controller Info --
-                                sign = addtional[0] == 0xF8;
+                                saveSucceeded = addtional[0] == 0xF8;
 
-                                if (sign)
+                                if (saveSucceeded)
                                 {
                                     MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
@@ -1241,7 +1241,7 @@ namespace SmartHotel
         {
             try
             {
-                sign = false;
+                saveSucceeded = false;
                 // The payload is ten bytes. Bytes 0 to 7 are the MAC parsed back from txtMAC, and
                 // bytes 8 and 9 are the subnet and device ID typed into the form. The destination
                 // is not set here, so the packet goes to whatever subnet and device
@@ -1281,7 +1281,7 @@ namespace SmartHotel
         {
             try
             {
-                sign = false;
+                saveSucceeded = false;
                 // The remark is a fixed 20-byte field pre-filled with spaces (0x20), so a shorter
                 // remark is padded. For example, "Room 12" becomes 7 bytes followed by 13 spaces.
                 // txtRemark.MaxLength is 20 and ASCII gives one byte per character, so typed text

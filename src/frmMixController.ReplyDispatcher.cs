@@ -94,8 +94,8 @@ namespace SmartHotel
                         // 0xF8 is the acceptance byte used by every save reply in this method; any
                         // other value shows the failure message. On success the remark save button
                         // is disabled until the next edit.
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             Packet.Owner.btnSave_Remark.Enabled = false;
 
@@ -121,8 +121,8 @@ namespace SmartHotel
                         Packet.Owner.nud1314.Value = Packet.addtional[1];
                         break;
                     case 0xDC26:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -166,8 +166,8 @@ namespace SmartHotel
                         Packet.Owner.cboDelay_SwitchingOffCompressor.SelectedIndex = Packet.addtional[3] - 1;
                         break;
                     case 0xE3F7:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -224,8 +224,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xE3FB:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -245,8 +245,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xE3FF:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -281,8 +281,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xE123:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             // The success message is shown only if the previous reply of this kind
                             // also succeeded; success is then updated to the current result, so
@@ -296,7 +296,7 @@ namespace SmartHotel
                         {
                             MessageBox.Show("Fail!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
-                        Packet.Owner.success = Packet.Owner.sign;
+                        Packet.Owner.success = Packet.Owner.saveSucceeded;
                         break;
                     case 0x1901:
                         // Slider values must fall inside the range set by the last 0xE121 reply,
@@ -319,8 +319,8 @@ namespace SmartHotel
                         Packet.Owner.lblAuto_High.Text = Packet.Owner.tkbAuto_High.Value.ToString() + Packet.Owner.cboTemperatureType.Text;
                         break;
                     case 0x1903:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -354,8 +354,8 @@ namespace SmartHotel
                         Packet.Owner.rdoMin.Checked = Packet.addtional[11] == 3 ? true : false;
                         break;
                     case 0x018F:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -403,8 +403,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xF006:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             Packet.Owner.btnSave_Address.Enabled = false;
                             // The new address is taken from the text boxes only after the device
@@ -468,8 +468,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xF015:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -574,8 +574,8 @@ namespace SmartHotel
                         Packet.Owner.lblCurrentStatus.Text = Packet.Owner.cboFANSpeed_ACControl.Text + "," + Packet.Owner.cboMode_ACControl.Text;
                         break;
                     case 0xE127:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             // On a confirmed save the combo lists are rebuilt from the check boxes
                             // in the fixed order Auto, High, Medium, Low and Cool, Heat, FAN,
@@ -678,8 +678,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xE0EF:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -689,8 +689,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xF042:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -700,8 +700,8 @@ namespace SmartHotel
                         }
                         break;
                     case 0xF050:
-                        Packet.Owner.sign = Packet.addtional[0] == 0xF8;
-                        if (Packet.Owner.sign)
+                        Packet.Owner.saveSucceeded = Packet.addtional[0] == 0xF8;
+                        if (Packet.Owner.saveSucceeded)
                         {
                             MessageBox.Show("Successfully!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

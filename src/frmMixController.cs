@@ -602,7 +602,7 @@ namespace SmartHotel
 		{
 			try
 			{
-				sign = false;
+				saveSucceeded = false;
 
 				clsVariable.UDP.addtional = new byte[10];
 				clsVariable.UDP.lengthOfAddtional = 10;
@@ -635,7 +635,7 @@ namespace SmartHotel
 		{
 			try
 			{
-				sign = false;
+				saveSucceeded = false;
 
 				clsVariable.UDP.addtional = new byte[20];
 				clsVariable.UDP.lengthOfAddtional = 20;
@@ -905,7 +905,7 @@ namespace SmartHotel
 		private string sql = string.Empty;
 		private string roomNo = string.Empty;
 		
-		private bool sign = false;
+		private bool saveSucceeded = false;
 		private bool success = false;
 		private bool paint = false;
 		private bool paintScene = false;
